@@ -210,6 +210,7 @@ namespace Bildspel
                 maxZoomPercent = defaultMaxZoomPercent;
                 beginCarouselAutomatically = defaultCarousel;
                 pauseWhileOpeningSmthElse = defaultPauseWhileOpening;
+                antalPanoreringssteg = defaultAntalPanoreringssteg;
                 rememberZoom = defaultRememberZoom;
                 rememberPanorering = defaultRememberPanorering;
                 getNewImageWhenForwardInHistory = defaultGetNewImageWhenForwardInHistory;
@@ -372,10 +373,9 @@ namespace Bildspel
 
                         break;
                     case "ImageTypes":
-                        // A value without a comma adds nothing, so a single type such as ".jpg"
-                        // leaves imageTypes empty. The null check in Init does not refill an empty
-                        // list.
-                        if (!string.IsNullOrEmpty(array2[1]) && array2[1].Contains(","))
+                        // A single type such as ".jpg" is a list of one. The null check in Init
+                        // does not refill an empty list.
+                        if (array2.Length > 1)
                         {
                             foreach (string imageType in array2[1].Split(','))
                             {
@@ -1183,10 +1183,10 @@ namespace Bildspel
         /// Resets the display, zoom, screensaver and window fields. The sorting, search, copy and
         /// species-list fields are left as they are.
         /// </summary>
-        private static void SetToDefault()
+        internal static void SetToDefault()
         {
             imageTypes = defaultTypes.ToList();
-            intervalChangeSize = defaultInterval;
+            intervalChangeSize = defaultChangeSize;
             interval = defaultInterval;
             directory = defaultDirectory;
             startupDirectory = defaultDirectory;

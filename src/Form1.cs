@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Threading;
-using Bildspel.FormMsg;
 
 namespace Bildspel
 {
@@ -530,7 +529,7 @@ namespace Bildspel
 
         private void sorteraMappEnligtDatumToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (FormMsg.FrmSorteraTillDatummappar f_setting = new FrmSorteraTillDatummappar(this.Left + 50, this.Top + 20))
+            using (FrmSorteraTillDatummappar f_setting = new FrmSorteraTillDatummappar(this.Left + 50, this.Top + 20))
             {
                 f_setting.ShowDialog();
             }
@@ -857,7 +856,7 @@ namespace Bildspel
                  "Bugfix: Lagat zoom.\n" +
                  "Möjlihet att växla till/från helskärmsläge.\n" +
                  "Möjlighet att använda Bildspel som skärmsläckare.";
-            FormMsg.FrmMsgBox.ShowMsg(s);
+            FrmMsgBox.ShowMsg(s);
         }
 
         private void btnTest_Click(object sender, EventArgs e)

@@ -202,11 +202,10 @@ namespace Bildspel
             // Clearing here as well keeps results from an earlier file out, whichever entry point
             // made the call.
             props.Clear();
+            // Create an instance of the shell application
+            object shell = Microsoft.VisualBasic.Interaction.CreateObject("Shell.Application");
             // Fetch the type from the shell application
-            Type shellAppType = Type.GetTypeFromProgID("Shell.Application");
-
-            // Create an instance of the application
-            object shell = Activator.CreateInstance(shellAppType);
+            Type shellAppType = shell.GetType();
             // Gain an instance to the folder which houses the target file
             Shell32.Folder objFolder = (Shell32.Folder)shellAppType.InvokeMember("NameSpace", System.Reflection.BindingFlags.InvokeMethod, null, shell, new object[] { directory });
             // Gain an instance to the target file within the appropriate folder

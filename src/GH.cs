@@ -4,6 +4,7 @@ using System.Net;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Bildspel.Taxonomi;
 
 namespace Bildspel
 {

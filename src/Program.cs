@@ -94,6 +94,8 @@ namespace Bildspel
             }
             else if (File.Exists(path))
             {
+                RT.StartedWithImage = true;
+                RT.StartupImagePath = path;
                 Application.Run(Bild.CreateBild(path));
                 RT.LogStart(path);
             }

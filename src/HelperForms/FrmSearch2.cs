@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Linq;
+using Bildspel.Taxonomi;
 
 namespace Bildspel.HelperForms {
     public partial class FrmSearch2 : Form {

@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Bildspel.Tests
+{
+    /// <summary>
+    /// Each test starts from a config.txt of its own beside the program (Conf reads it from there),
+    /// in a folder of its own, with the stand-ins' log emptied.
+    /// </summary>
+    public abstract class TestEnv : IDisposable
+    {
+        protected static readonly string ConfigPath = AppDomain.CurrentDomain.BaseDirectory + "config.txt";
+        protected readonly string Dir = Path.Combine(Path.GetTempPath(), "bildspel-test-" + Guid.NewGuid().ToString("N"));
+        protected readonly string StubLog;
+
+        protected TestEnv()
+        {
+            Directory.CreateDirectory(Dir);
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Bildspel", false);
+            StubLog = Path.Combine(Dir, "stubs.log");
+            Environment.SetEnvironmentVariable("BILDSPEL_STUBLOG", StubLog);
+            File.WriteAllText(ConfigPath, "Directory::" + Dir + "\nImageTypes::.jpg,.png\ncheckForUpdatesOnStart::False\n");
+            Conf.Init();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            Directory.Delete(Dir, true);
+        }
+
+        /// <summary>
+        /// A small picture with its number drawn on it, so each file has other bytes.
+        /// </summary>
+        protected string MakeImage(string folder, string name)
+        {
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name);
+            using (Bitmap b = new Bitmap(40, 30))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.Clear(Color.FromArgb(name.GetHashCode()));
+                b.Save(path, ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// The test picture with EXIF: date taken 2024-05-03 14:22:10, Canon EOS R7, 1/250 s,
+        /// f/5.6, ISO 400, GPS 59°30'N 17°15'E.
+        /// </summary>
+        protected string CopyExifImage(string folder, string name)
+        {
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name);
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Data/exif.jpg", path);
+            return path;
+        }
+
+        protected string[] StubCalls()
+        {
+            return File.Exists(StubLog) ? File.ReadAllLines(StubLog) : new string[0];
+        }
+    }
+}
