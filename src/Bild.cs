@@ -667,7 +667,7 @@ namespace Bildspel
                 MessageBox.Show("Kunde inte byta namn.\n" + ex.Message);
                 return;
             }
-            foreach (WinInteractions.Registerdata r in WinInteractions.GetRegInfo().Where(r => r.Key_Namn == Path.GetFileName(path)))
+            foreach (WinInteractions.Registerdata r in WinInteractions.GetRegInfo().Where(r => string.Equals(r.Key_Namn, Path.GetFileName(path), StringComparison.OrdinalIgnoreCase)))
             {
                 WinInteractions.SetBilddata(newPath, r.Key_Datum, r.Motiv, r.Plats, r.Besk.Split('\n'));
                 WinInteractions.DeleteBilddata(path, r.Key_Datum);

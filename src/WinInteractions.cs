@@ -339,10 +339,11 @@ namespace Bildspel
         [DllImport("user32.dll")]
         private static extern bool GetLastInputInfo(ref LASTINPUTINFO plii);
 
-        [DllImport("kernel32.dll")]
+        // "kernel32" without ".dll": Mono's own configuration maps kernel32.dll into the runtime.
+        [DllImport("kernel32")]
         private static extern uint GetTickCount();
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32")]
         private static extern uint SetThreadExecutionState(uint esFlags);
 
         /// <summary>

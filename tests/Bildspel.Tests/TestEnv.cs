@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -64,6 +65,33 @@ namespace Bildspel.Tests
             string path = Path.Combine(folder, name);
             File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Data/exif.jpg", path);
             return path;
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs that the job opens, one answer each in turn, from the
+        /// dialog's own message loop.
+        /// </summary>
+        protected static void AnswerDialogs(params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            HashSet<Form> answered = new HashSet<Form>();
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                answered.Add(dialog);
+                queue.Dequeue()(dialog);
+                if (queue.Count == 0)
+                    Application.Idle -= idle;
+            };
+            Application.Idle += idle;
+        }
+
+        protected static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         protected string[] StubCalls()
