@@ -34,6 +34,7 @@ namespace Bildspel
         private bool paused;
 
         private Image image;
+        private PropertyItem[] properties = new PropertyItem[0];
         private bool hasGps;
         private int zoomStep;
         private PointF pan;
@@ -175,8 +176,8 @@ namespace Bildspel
         }
 
         /// <summary>
-        /// Loads the picture from a copy of its bytes, so the file stays free to move or delete,
-        /// and records it as the last picture shown.
+        /// Loads a copy of the picture and its EXIF items, so the file stays free to move or
+        /// delete, and records it as the last picture shown.
         /// </summary>
         private void LoadImage()
         {
@@ -184,9 +185,14 @@ namespace Bildspel
             index = images.IndexOf(path);
             image?.Dispose();
             image = null;
+            properties = new PropertyItem[0];
             try
             {
-                image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
+                using (Image fromFile = Image.FromFile(path))
+                {
+                    properties = fromFile.PropertyItems;
+                    image = new Bitmap(fromFile);
+                }
             }
             catch (Exception ex)
             {
@@ -558,13 +564,12 @@ namespace Bildspel
         internal bool GetGps(out double latitude, out double longitude)
         {
             latitude = longitude = 0;
-            if (image == null || !new[] { 1, 2, 3, 4 }.All(id => image.PropertyIdList.Contains(id)))
+            PropertyItem[] gps = new[] { 1, 2, 3, 4 }.Select(id => properties.FirstOrDefault(p => p.Id == id)).ToArray();
+            if (gps.Contains(null) || !double.TryParse(Metadata.GetGPS(gps[1]), out latitude) || !double.TryParse(Metadata.GetGPS(gps[3]), out longitude))
                 return false;
-            if (!double.TryParse(Metadata.GetGPS(image.GetPropertyItem(2)), out latitude) || !double.TryParse(Metadata.GetGPS(image.GetPropertyItem(4)), out longitude))
-                return false;
-            if (Metadata.GetData(image.GetPropertyItem(1)).Trim() == "S")
+            if (Metadata.GetData(gps[0]).Trim() == "S")
                 latitude = -latitude;
-            if (Metadata.GetData(image.GetPropertyItem(3)).Trim() == "W")
+            if (Metadata.GetData(gps[2]).Trim() == "W")
                 longitude = -longitude;
             return true;
         }

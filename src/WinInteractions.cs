@@ -254,8 +254,7 @@ namespace Bildspel
         {
             try
             {
-                using (FileStream stream = File.OpenRead(path))
-                using (Image image = Image.FromStream(stream, false, false))
+                using (Image image = Image.FromFile(path))
                 {
                     PropertyItem prop = image.PropertyItems.FirstOrDefault(p => p.Id == 0x9003);
                     if (prop != null && DateTime.TryParseExact(Encoding.ASCII.GetString(prop.Value).TrimEnd('\0'), "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime datum))

@@ -59,15 +59,15 @@ namespace Shell32
             item.Details["Sökväg"] = file.FullName;
             try
             {
-                using (FileStream stream = File.OpenRead(path))
-                using (Image image = Image.FromStream(stream, false, false))
+                // Mono's System.Drawing reads the EXIF items only from a file, not from a stream.
+                using (Image image = Image.FromFile(path))
                 {
                     item.Details["Bildstorlek"] = image.Width + " x " + image.Height;
                     foreach (PropertyItem prop in image.PropertyItems)
                         ReadExif(prop, item.Details);
                 }
             }
-            catch (ArgumentException)
+            catch (Exception ex) when (ex is ArgumentException || ex is OutOfMemoryException)
             {
                 // Not a picture: only the file system's details.
             }

@@ -63,7 +63,7 @@ namespace Bildspel.Tests
         {
             Directory.CreateDirectory(folder);
             string path = Path.Combine(folder, name);
-            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Data/exif.jpg", path);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "exif.jpg"), path);
             return path;
         }
 
