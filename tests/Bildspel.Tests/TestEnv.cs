@@ -28,7 +28,8 @@ namespace Bildspel.Tests
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Bildspel", false);
             StubLog = Path.Combine(Dir, "stubs.log");
             Environment.SetEnvironmentVariable("BILDSPEL_STUBLOG", StubLog);
-            File.WriteAllText(ConfigPath, "Directory::" + Dir + "\nImageTypes::.jpg,.png\ncheckForUpdatesOnStart::False\n");
+            File.WriteAllText(ConfigPath, "Directory::" + Dir + "\nImageTypes::.jpg,.png\nInterval::3000\nIntervalChangeSize::200\nZoomStepCount::4\nMaxZoomPercent::100\n"
+                + "AntalPanoreringssteg::5\nBeginCarouselAutomatically::False\nShowFromSubFolders::True\ncheckForUpdatesOnStart::False\n");
             Conf.Init();
         }
 
