@@ -341,7 +341,7 @@ namespace Bildspel
                 case Keys.V:
                     PauseForOther();
                     if (key == Keys.A && mod != Keys.Shift)
-                        Process.Start("https://artfakta.se/sok-med-bild");
+                        RT.Open("https://artfakta.se/sok-med-bild");
                     else
                     {
                         string taxonId = Art.GetTaxonId(path, WinInteractions.GetFotodatum(path), out string vetenskapligtNamn, out string _);
@@ -579,7 +579,7 @@ namespace Bildspel
             if (!GetGps(out double latitude, out double longitude))
                 return;
             PauseForOther();
-            Process.Start("https://www.google.com/maps?q=" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture));
+            RT.Open("https://www.google.com/maps?q=" + latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -479,7 +479,7 @@ namespace Bildspel
         private void openLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (File.Exists(Conf.logPath))
-                System.Diagnostics.Process.Start(Conf.logPath);
+                RT.Open(Conf.logPath);
         }
 
         private void BtnStartScreensaver_Click(object sender, EventArgs e)
@@ -489,37 +489,37 @@ namespace Bildspel
 
         private void bördsfåvitskoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://sightings.example/");
+            RT.Open("https://sightings.example/");
         }
 
         private void artfaktaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://artfakta.se");
+            RT.Open("https://artfakta.se");
         }
 
         private void bildsökToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://artfakta.se/sok-med-bild");
+            RT.Open("https://artfakta.se/sok-med-bild");
         }
 
         private void fjärilarPåNRMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www3.nrm.se/en/svenska_fjarilar/svenska_fjarilar.html");
+            RT.Open("http://www3.nrm.se/en/svenska_fjarilar/svenska_fjarilar.html");
         }
 
         private void vilkenArtToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://vilkenart.se");
+            RT.Open("https://vilkenart.se");
         }
 
         private void nyttSpanToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://sightings.example/sighting/new");
+            RT.Open("https://sightings.example/sighting/new");
         }
 
         private void nyttBulkspanToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://sightings.example/sighting/bulk");
+            RT.Open("https://sightings.example/sighting/bulk");
         }
 
         private void addToContextMenuesToolStripMenuItem_Click(object sender, EventArgs e)

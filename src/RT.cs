@@ -47,6 +47,12 @@ namespace Bildspel
         internal static string ExecutablePath = Application.ExecutablePath;
 
         /// <summary>
+        /// Paths are cut into folder and name at either separator: Windows writes backslashes, Mono
+        /// slashes.
+        /// </summary>
+        internal static readonly char[] PathSeparators = { '\\', '/' };
+
+        /// <summary>
         /// Writes with File.AppendAllText directly, so a start entry is written even when
         /// Conf.createLogfile is false, unlike Log.
         /// </summary>
@@ -210,7 +216,7 @@ namespace Bildspel
             // the loop below searches a smaller list.
             images = (from apath in images
                               join path
-                              in ids on apath.Substring(apath.LastIndexOf("\\") + 1).ToLower()
+                              in ids on apath.Substring(apath.LastIndexOfAny(PathSeparators) + 1).ToLower()
                           equals path[0].ToLower()
                           select apath).ToList();
 
@@ -242,7 +248,7 @@ namespace Bildspel
                     // for.
                     Func<DateTime, string, bool> CheckDate = (idDate, apath) =>
                     {
-                        string dir = Path.GetDirectoryName(apath);
+                        string dir = Path.GetDirectoryName(apath).Replace('/', '\\');
                         bool match = dir.Contains("\\" + idDate.Year.ToString());
                         if (dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6) == "\\")
                         {
@@ -320,7 +326,7 @@ namespace Bildspel
             if (images == null)
                 return falskaMinnesmatcher;
             var filtered1 = from apath in images
-                            join path in ids on apath.Substring(apath.LastIndexOf("\\") + 1).ToLower() equals path[0].ToLower()
+                            join path in ids on apath.Substring(apath.LastIndexOfAny(PathSeparators) + 1).ToLower() equals path[0].ToLower()
                             select apath;
             images = filtered1.ToList();
 
@@ -378,14 +384,26 @@ namespace Bildspel
         {
             if (taxonId == "")
                 return;
-            Process.Start("https://artfakta.se/taxa/" + taxonId + "/information");
+            Open("https://artfakta.se/taxa/" + taxonId + "/information");
         }
+        /// <summary>
+        /// Opens a web page or a document in the program that the system chooses for it. Under
+        /// Mono, Process.Start hands neither to that program by itself, so xdg-open is started.
+        /// </summary>
+        internal static void Open(string urlOrFile)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + urlOrFile + "\"");
+            else
+                Process.Start(urlOrFile);
+        }
+
         internal static void OpenInVilkenArt(string vetnamn)
         {
             if (vetnamn == "")
                 return;
             // The name is escaped because scientific names contain spaces.
-            Process.Start("https://vilkenart.se/Art.aspx?Namn=" + Uri.EscapeDataString(vetnamn));
+            Open("https://vilkenart.se/Art.aspx?Namn=" + Uri.EscapeDataString(vetnamn));
         }
     }
 } // End namespace

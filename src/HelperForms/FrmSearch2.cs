@@ -358,10 +358,10 @@ namespace Bildspel.HelperForms {
                     // The folder-name match uses only the last path segment. The must-phrase check
                     // uses the path relative to the search root, so a must can be met by any
                     // parent folder name.
-                    foldername = folderPaths[i].Substring(folderPaths[i].LastIndexOf("\\") + 1);
+                    foldername = folderPaths[i].Substring(folderPaths[i].LastIndexOfAny(RT.PathSeparators) + 1);
                     foldernameMustCheck = folderPaths[i].Replace(tbSearchFolder.Text, "");
                 } else {
-                    foldername = folderPaths[i].Substring(folderPaths[i].LastIndexOf("\\") + 1).ToLower();
+                    foldername = folderPaths[i].Substring(folderPaths[i].LastIndexOfAny(RT.PathSeparators) + 1).ToLower();
                     foldernameMustCheck = folderPaths[i].Replace(tbSearchFolder.Text, "").ToLower();
                 }
                 if (cbFoldernames.Checked && folderPaths[i] == folder && folder != tbSearchFolder.Text) {
@@ -461,12 +461,12 @@ namespace Bildspel.HelperForms {
         /// </summary>
         private void GetFolderBasedArtlista() {
             Func<string, string> GetArtnamn = (string folder) => {
-                string artnamn = folder.Substring(folder.LastIndexOf("\\") + 1).ToLower();
+                string artnamn = folder.Substring(folder.LastIndexOfAny(RT.PathSeparators) + 1).ToLower();
                 while(artnamn.Length > 0 && Char.IsNumber(artnamn[artnamn.Length - 1])) artnamn = artnamn.Remove(artnamn.Length - 1);
                 return artnamn.Trim();
             };
             Func<string, string> GetArtnamnNonCaselowering = (string folder) => {
-                string artnamn = folder.Substring(folder.LastIndexOf("\\") + 1);
+                string artnamn = folder.Substring(folder.LastIndexOfAny(RT.PathSeparators) + 1);
                 while (artnamn.Length > 0 && Char.IsNumber(artnamn[artnamn.Length - 1])) artnamn = artnamn.Remove(artnamn.Length - 1);
                 return artnamn.Trim();
             };
@@ -512,7 +512,7 @@ namespace Bildspel.HelperForms {
             }
             // Joins files with the image types so only image files become occurrences. The species
             // name keeps its original case here, while the filter above compared lowercased names.
-            var artd = inguaMappar.Join(Conf.imageTypes, fil => Path.GetExtension(fil).ToLower(), type => type.ToLower(), (fil, type) => new Artinstans() { Path = fil, Name = GetArtnamnNonCaselowering(Path.GetDirectoryName(fil).Substring(Path.GetDirectoryName(fil).LastIndexOf("\\") + 1)) });
+            var artd = inguaMappar.Join(Conf.imageTypes, fil => Path.GetExtension(fil).ToLower(), type => type.ToLower(), (fil, type) => new Artinstans() { Path = fil, Name = GetArtnamnNonCaselowering(Path.GetDirectoryName(fil).Substring(Path.GetDirectoryName(fil).LastIndexOfAny(RT.PathSeparators) + 1)) });
             Arter.AddRange(artd.GroupBy(a => a.Name).Select(g => g).ToList());
         }
 
@@ -525,7 +525,7 @@ namespace Bildspel.HelperForms {
             Func<string, string> GetArtnamn = (string fil) => {
                 // For example, "Blåmes, Eskilstuna 3.jpg" gives "Blåmes", and "Blåmes3.jpg" also
                 // gives "Blåmes". The loop stops at length 1, so a name never becomes empty.
-                string artnamn = fil.Substring(fil.LastIndexOf("\\") + 1).Replace(Path.GetExtension(fil), "").Split(',')[0];
+                string artnamn = fil.Substring(fil.LastIndexOfAny(RT.PathSeparators) + 1).Replace(Path.GetExtension(fil), "").Split(',')[0];
                 while (artnamn.Length > 1 && !Char.IsLetter(artnamn[artnamn.Length - 1])) artnamn = artnamn.Remove(artnamn.Length - 1);
                 return artnamn;
             };
@@ -562,7 +562,7 @@ namespace Bildspel.HelperForms {
         /// </summary>
         private void GetRegisterBasedArtlista() {
             Func<string, string> GetArtnamn = (string fil) => {
-                string artnamn = fil.Substring(fil.LastIndexOf("\\") + 1).Replace(Path.GetExtension(fil), "").Split(',')[0];
+                string artnamn = fil.Substring(fil.LastIndexOfAny(RT.PathSeparators) + 1).Replace(Path.GetExtension(fil), "").Split(',')[0];
                 while (artnamn.Length > 1 && !Char.IsLetter(artnamn[artnamn.Length - 1])) artnamn = artnamn.Remove(artnamn.Length - 1);
                 return artnamn;
             };

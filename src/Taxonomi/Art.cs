@@ -80,7 +80,7 @@ namespace Bildspel.Taxonomi
             string test;
             List<string> andraMojligheter = new List<string>();
             test = Path.GetDirectoryName(filepath);
-            test = test.Substring(test.LastIndexOf("\\") + 1);
+            test = test.Substring(test.LastIndexOfAny(RT.PathSeparators) + 1);
             andraMojligheter.Add(test);
 
             test = Path.GetFileNameWithoutExtension(filepath);
@@ -170,7 +170,7 @@ namespace Bildspel.Taxonomi
             else if (Directory.Exists(nyckel))
             {
                 // Om det är en mapp tar vi bort mappsökvägen och har kvar bara namnet. 
-                filename = nyckel.Substring(nyckel.LastIndexOf("\\") + 1);
+                filename = nyckel.Substring(nyckel.LastIndexOfAny(RT.PathSeparators) + 1);
             }
             else
             {
