@@ -63,9 +63,15 @@ namespace Bildspel.HelperForms
         }
 
 
+        /// <summary>
+        /// The note shown; a new note has none until it is saved.
+        /// </summary>
+        private Taxonomi.Artinfo art;
+
         private FrmArtinfo(Taxonomi.Artinfo art)
         {
             InitializeComponent();
+            this.art = art;
 
             tbSvensktNamn.Text = art.SvensktNamn;
             tbVetenskapligtNamn.Text = art.VetenskapligtNamn;
@@ -87,6 +93,30 @@ namespace Bildspel.HelperForms
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Writes the note to its file, so that it is read again at the next start.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (art == null)
+            {
+                art = new Taxonomi.Artinfo();
+                Taxonomi.Artinfo.Arter.Add(art);
+            }
+            art.SvensktNamn = tbSvensktNamn.Text;
+            art.VetenskapligtNamn = tbVetenskapligtNamn.Text;
+            art.TaxonId = tbTaxonId.Text;
+            art.SeasonStart = tbSeasonStart.Text;
+            art.SeasonEnd = tbSeasonEnd.Text;
+            art.Habitat = tbHabitat.Text;
+            art.Liv = tbLiv.Text;
+            art.Utseende = tbUtseende.Text;
+            art.Forvaxling = tbForvaxling.Text;
+            art.Fritext = tbFritext.Text;
+            art.SkrivArtinfo();
             this.Close();
         }
 
@@ -300,6 +330,7 @@ namespace Bildspel.HelperForms
             btnSave.TabIndex = 19;
             btnSave.Text = "Spara";
             btnSave.UseVisualStyleBackColor = true;
+            btnSave.Click += btnSave_Click;
             // 
             // tbSeasonStart
             // 

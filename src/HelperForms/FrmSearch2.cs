@@ -116,6 +116,9 @@ namespace Bildspel.HelperForms {
             // Menu items start disabled. ResetContextMenuEvHan enables each one per selection
             // before the menu is shown.
             for (int i = 0; i < contextMenu.MenuItems.Count; i++) contextMenu.MenuItems[i].Enabled = false;
+            contextAddArtinfoEvent += new EventHandler(ContextMenu_Artinfo_Click_);
+            contextMenu.MenuItems.Add(new MenuItem("Artinformation", contextAddArtinfoEvent));
+            btnOpen.Click += new EventHandler(BtnOpen_Click);
             resetContextMenu += new MouseEventHandler(ResetContextMenuEvHan);
             lblResultCount.Text = "";
 
@@ -723,6 +726,7 @@ namespace Bildspel.HelperForms {
                 if (File.Exists(selected) || Directory.Exists(selected)) contextMenu.MenuItems[0].Enabled = true; else contextMenu.MenuItems[0].Enabled = false;
                 if (selectedResultTaxa != "") contextMenu.MenuItems[1].Enabled = true; else contextMenu.MenuItems[1].Enabled = false;
                 if(selectedResultVetenskap != "") contextMenu.MenuItems[2].Enabled = true; else contextMenu.MenuItems[2].Enabled = false;
+                contextMenu.MenuItems[3].Enabled = true;
             }
             contextMenu.Show(lbResults, e.Location);
         }
@@ -734,8 +738,27 @@ namespace Bildspel.HelperForms {
             if (e.Button == MouseButtons.Right) resetContextMenu(this, e);
         }
 
+        /// <summary>
+        /// Opens the species note of the selected row: the stored one when there is one, else a new
+        /// one with the species' names.
+        /// </summary>
         private void ContextMenu_Artinfo_Click_(object sender, EventArgs e) {
+            string selected = lbResults.SelectedItem.ToString();
+            Art.GetTaxaOchVetenskap(selected, out string taxonId, out string vetenskapligt);
+            Art art = Art.Taxonomi.Values.SelectMany(a => a).FirstOrDefault(a => taxonId != "" && a.TaxonId == taxonId);
+            string svenskt = art != null ? art.SvensktNamn : Path.GetFileName(selected);
+            Artinfo artinfo = Artinfo.Arter.FirstOrDefault(a => (taxonId != "" && a.TaxonId == taxonId) || a.SvensktNamn.ToLower() == svenskt.ToLower());
+            if (artinfo != null) FrmArtinfo.ShowArt(artinfo); else FrmArtinfo.ShowArt(svenskt, vetenskapligt);
+        }
 
+        /// <summary>
+        /// Picks the folder to search in, as the main window's "Öppna mapp" does.
+        /// </summary>
+        private void BtnOpen_Click(object sender, EventArgs e) {
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog()) {
+                fbd.RootFolder = Environment.SpecialFolder.Desktop;
+                if (fbd.ShowDialog() == DialogResult.OK) tbSearchFolder.Text = fbd.SelectedPath;
+            }
         }
 
         private void ContextMenuOpen_Explorer_Click(object sender, EventArgs e) {
