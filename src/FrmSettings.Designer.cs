@@ -171,7 +171,7 @@ namespace Bildspel
             this.btnRestoreDefaullt.TabIndex = 8;
             this.btnRestoreDefaullt.Text = "Återställ standard";
             this.btnRestoreDefaullt.UseVisualStyleBackColor = true;
-            this.btnRestoreDefaullt.Visible = false;
+            this.btnRestoreDefaullt.Visible = true;
             this.btnRestoreDefaullt.Click += new System.EventHandler(this.btnRestoreDefaullt_Click);
             // 
             // cbRandomOrder

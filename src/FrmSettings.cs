@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Bildspel {
@@ -71,7 +73,11 @@ namespace Bildspel {
             #region Lista metadatafält som ska visas i shortinfo
 
             int y_pos = 0;
+            // After "Återställ standard" the check boxes are there already and only show the values.
+            foreach (CheckBox cb in this.pMetadata.Controls)
+                cb.Checked = Conf.thingsToShowInShortInfo.Contains(cb.Text);
             // Loopa igenom metadatafälten och visa en kryssruta för varje
+            if (this.pMetadata.Controls.Count == 0)
             foreach (String metadataString in Conf.metadatanamn) {
                 // Each checkbox is stacked under the previous one by its own height, and its text
                 // is the metadata name that Save later writes back, so the text must not be
@@ -180,6 +186,7 @@ namespace Bildspel {
             Conf.WriteConfig();
             // Closing happens only after saving; Cancel closes without touching Conf, so edits
             // made in the form are discarded.
+            this.confBeforeDefaults = null;
             this.Close();
         }
 
@@ -188,8 +195,24 @@ namespace Bildspel {
             this.Close();
         }
 
-        private void btnRestoreDefaullt_Click(object sender, EventArgs e) {
+        /// <summary>
+        /// Conf's values from before "Återställ standard", put back unless the window is saved.
+        /// </summary>
+        private Dictionary<FieldInfo, object> confBeforeDefaults;
 
+        /// <summary>
+        /// Shows the default values; like every other change here they are kept only by "Spara".
+        /// </summary>
+        private void btnRestoreDefaullt_Click(object sender, EventArgs e) {
+            if (this.confBeforeDefaults == null) {
+                this.confBeforeDefaults = typeof(Conf).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+                this.FormClosed += (s, ev) => {
+                    if (this.confBeforeDefaults != null)
+                        foreach (var field in this.confBeforeDefaults) field.Key.SetValue(null, field.Value);
+                };
+            }
+            Conf.SetToDefault();
+            Init();
         }
 
         private void btnSetLogPath_Click(object sender, EventArgs e) {

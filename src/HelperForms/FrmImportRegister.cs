@@ -90,19 +90,47 @@ namespace Bildspel.HelperForms
             cbCopyOfNewFile.Checked = true;
             cbSakerhetskopia.Checked = true;
             this.WindowState = FormWindowState.Maximized;
+            foreach (RadioButton rb in new[] { rbShowAll, rbOnlyOriginal, rbOnlyNew, rbOnlyConflicts, rbOnlyMatches })
+                rb.CheckedChanged += (s, e) => InitListview();
+            btnOpen.Click += btnOpen_Click;
+            dgvRegister.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            dgvRegister.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             CombineRegdata(WinInteractions.GetRegInfo(), false);
         }
 
+        /// <summary>
+        /// One row per key, with the rows that "Välj vad som visas" asks for. A side that lacks the
+        /// key has null fields.
+        /// </summary>
         void InitListview()
         {
+            dgvRegister.Rows.Clear();
             if (combinedData == null || combinedData.Count == 0)
                 return;
+            Func<string, string, string, string> info = (motiv, plats, besk) => motiv == null ? "" : motiv + "\n" + plats + "\n" + besk;
             
             for (int i = 0; i < combinedData.Count; i++)
             {
-
+                bilddata b = combinedData[i];
+                bool dator = b.OrigMotiv != null, import = b.ImpMotiv != null;
+                bool lika = info(b.OrigMotiv, b.OrigPlats, b.OrigBesk) == info(b.ImpMotiv, b.ImpPlats, b.ImpBesk);
+                if ((rbOnlyOriginal.Checked && !dator) || (rbOnlyNew.Checked && !import) || (rbOnlyConflicts.Checked && (!dator || !import || lika)) || (rbOnlyMatches.Checked && (!dator || !import || !lika)))
+                    continue;
+                dgvRegister.Rows.Add((b.Key_Namn + " " + b.Key_Datum).Trim(), info(b.OrigMotiv, b.OrigPlats, b.OrigBesk), info(b.ImpMotiv, b.ImpPlats, b.ImpBesk), info(b.ChosenMotiv, b.ChosenPlats, b.ChosenBesk));
             }
 
+        }
+
+        /// <summary>
+        /// Opens a .reg file the way a drop does.
+        /// </summary>
+        void btnOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog ofd = new OpenFileDialog() { Filter = "Registerfiler (*.reg)|*.reg|Alla filer (*.*)|*.*" })
+            {
+                if (ofd.ShowDialog() == DialogResult.OK)
+                    CombineRegdata(WinInteractions.ParseRegFile(ofd.FileName), true);
+            }
         }
 
         /// <summary>
@@ -175,15 +203,16 @@ namespace Bildspel.HelperForms
                 };
 
                 // For a key missing on one side, the key is rebuilt from the string: date up to
-                // the first '-', name after the last '-'. A date or name that itself contains '-'
-                // is cut short there. Duplicate keys in a source give one result row per pair.
+                // the first "--", name after it. Duplicate keys in a source give one result row per
+                // pair.
                 var Result = from key in outerKeys
-                             from xa in xDator[key].DefaultIfEmpty(new bilddata() { Key_Datum = key.Substring(0, key.IndexOf("-")), Key_Namn = key.Substring(key.LastIndexOf("-") + 1) })
-                             from xb in xImport[key].DefaultIfEmpty(new bilddata() { Key_Datum = key.Substring(0, key.IndexOf("-")), Key_Namn = key.Substring(key.LastIndexOf("-") + 1) })
+                             from xa in xDator[key].DefaultIfEmpty(new bilddata() { Key_Datum = key.Substring(0, key.IndexOf("--")), Key_Namn = key.Substring(key.IndexOf("--") + 2) })
+                             from xb in xImport[key].DefaultIfEmpty(new bilddata() { Key_Datum = key.Substring(0, key.IndexOf("--")), Key_Namn = key.Substring(key.IndexOf("--") + 2) })
                              select SetBilddata(xa, xb);
                 // Replaces the list, so rows built by earlier merges are rebuilt from the joined
                 // data.
                 combinedData = Result.ToList();
+                InitListview();
                 return;
             }
 

@@ -29,7 +29,8 @@ namespace Bildspel.Tests
             StubLog = Path.Combine(Dir, "stubs.log");
             Environment.SetEnvironmentVariable("BILDSPEL_STUBLOG", StubLog);
             File.WriteAllText(ConfigPath, "Directory::" + Dir + "\nImageTypes::.jpg,.png\nInterval::3000\nIntervalChangeSize::200\nZoomStepCount::4\nMaxZoomPercent::100\n"
-                + "AntalPanoreringssteg::5\nBeginCarouselAutomatically::False\nShowFromSubFolders::True\ncheckForUpdatesOnStart::False\n");
+                + "AntalPanoreringssteg::5\nBeginCarouselAutomatically::False\nShowFromSubFolders::True\nShowRandomOrder::False\ncheckForUpdatesOnStart::False\n"
+                + "matchCase::False\nsearchRegistry::False\nsearchRegMotiv::True\nsearchRegPlats::True\nsearchRegBeskrivning::False\n");
             Conf.Init();
         }
 

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bildspel.HelperForms;
+using Xunit;
+
+namespace Bildspel.Tests
+{
+    public class SettingsAndImportTests : TestEnv
+    {
+        private void RestoreDefaultsThen(Form1 main, string button)
+        {
+            AnswerDialogs(d =>
+            {
+                Find<Button>(d, "btnRestoreDefaullt").PerformClick();
+                Assert.Equal("3000", Find<TextBox>(d, "tbInterval").Text);
+                Assert.Equal(Conf.metadatanamn.Count, Find<Panel>(d, "pMetadata").Controls.Count);
+                Find<Button>(d, button).PerformClick();
+            });
+            Find<Button>(main, "btnSettings").PerformClick();
+        }
+
+        [Fact]
+        public void RestoreDefaultIsKeptOnlyBySave()
+        {
+            Conf.interval = 5000;
+            Conf.WriteConfig();
+            Form1 main = new Form1();
+            main.Show();
+
+            RestoreDefaultsThen(main, "btnCancel");
+            Assert.Equal(5000, Conf.interval);
+
+            RestoreDefaultsThen(main, "btnSave");
+            Assert.Equal(3000, Conf.interval);
+            Assert.Contains("Interval::3000", File.ReadAllLines(ConfigPath));
+        }
+
+        [Fact]
+        public void ImportListsBothSidesAndFiltersThem()
+        {
+            WinInteractions.SetBilddata("a.jpg", "", "Blåmes", "Ystad", new[] { "lika" });
+            WinInteractions.SetBilddata("b.jpg", "2024-05-03 14:22:10", "Skata", "Öland", new string[0]);
+            WinInteractions.SetBilddata("d.jpg", "2020-01-01 10:00:00", "Kråka", "", new string[0]);
+            string file = Path.Combine(Dir, "Bilddata.reg");
+            WinInteractions.ExportBilddata(file);
+            WinInteractions.DeleteBilddata("d.jpg", "2020-01-01 10:00:00");
+            WinInteractions.SetBilddata("b.jpg", "2024-05-03 14:22:10", "Skata", "Gotland", new string[0]);
+            WinInteractions.SetBilddata("c.jpg", "", "Talgoxe", "", new string[0]);
+
+            FrmImportRegister.ShowForm();
+            FrmImportRegister f = Application.OpenForms.OfType<FrmImportRegister>().Single();
+            DataGridView grid = Find<DataGridView>(f, "dgvRegister");
+            Assert.Equal(3, grid.Rows.Count);
+            DataGridView drop = grid;
+            typeof(FrmImportRegister).GetMethod("dgvRegister_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { drop, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+            Func<string[]> keys = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).OrderBy(k => k).ToArray();
+            Assert.Equal(new[] { "a.jpg", "b.jpg 2024-05-03 14:22:10", "c.jpg", "d.jpg 2020-01-01 10:00:00" }, keys());
+            DataGridViewRow b = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString().StartsWith("b.jpg"));
+            Assert.Equal(("Skata\nGotland\n", "Skata\nÖland\n"), (b.Cells[1].Value, b.Cells[2].Value));
+
+            Find<RadioButton>(f, "rbOnlyConflicts").Checked = true;
+            Assert.Equal(new[] { "b.jpg 2024-05-03 14:22:10" }, keys());
+            Find<RadioButton>(f, "rbOnlyMatches").Checked = true;
+            Assert.Equal(new[] { "a.jpg" }, keys());
+            Find<RadioButton>(f, "rbOnlyOriginal").Checked = true;
+            Assert.Equal(new[] { "a.jpg", "b.jpg 2024-05-03 14:22:10", "c.jpg" }, keys());
+            Find<RadioButton>(f, "rbOnlyNew").Checked = true;
+            Assert.Equal(new[] { "a.jpg", "b.jpg 2024-05-03 14:22:10", "d.jpg 2020-01-01 10:00:00" }, keys());
+        }
+    }
+}
