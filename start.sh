@@ -6,7 +6,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 exe="$here/src/bin/Release/net48/Bildspel.exe"
 [ -f "$exe" ] || dotnet build "$here/src/Bildspel.csproj" -c Release -nologo -v q >&2
 make -s -C "$here/stubs" >&2
-export MONO_IOMAP=all LANG=sv_SE.UTF-8
+export MONO_IOMAP=all LANG=sv_SE.UTF-8 BILDSPEL_STUBLOG="${BILDSPEL_STUBLOG:-$here/stubs/stubs.log}"
 export PATH="$here/stubs:$PATH" LD_LIBRARY_PATH="$here/stubs${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 if [ -n "$DISPLAY" ]; then
   exec mono "$exe" "$@"

@@ -11,7 +11,7 @@ namespace Bildspel
     public class AutoUpdate
     {
         private string remoteUri;
-        private string remotePath = "https://www.alronix.se/update10/";
+        private string remotePath = Conf.updateServer;
         private string sfile = "update.txt";
         private string assemblyName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
         internal static string updateKey = "&*A3#@!";

@@ -86,6 +86,11 @@ namespace Bildspel
         }
         internal static bool checkForAlreadyExistingBildinfo = true;
         internal static bool checkForUpdatesOnStart = true;
+        /// <summary>
+        /// Base address of the update server, where the program finds update.txt, the updater and
+        /// the taxonomy files.
+        /// </summary>
+        internal static string updateServer = "https://www.alronix.se/update10/";
 
         // Skapa sorterade bilder
         internal static string sortedByDateFolderLocationDefault = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -300,6 +305,7 @@ namespace Bildspel
             text += "\nwasLastShowRandom::" + showRandomOrder.ToString();
             text += "\ncheckForAlreadyExistingBildinfo::" + checkForAlreadyExistingBildinfo.ToString();
             text += "\ncheckForUpdatesOnStart::" + checkForUpdatesOnStart.ToString();
+            text += "\nupdateServer::" + updateServer;
             File.WriteAllText(configPath, text);
 
             // An empty string means no image has been recorded yet, so no LastShownImage line is
@@ -597,6 +603,9 @@ namespace Bildspel
                         break;
                     case "checkForUpdatesOnStart":
                         bool.TryParse(array2[1], out checkForUpdatesOnStart);
+                        break;
+                    case "updateServer":
+                        updateServer = array2[1];
                         break;
                     case "alBaraTaxa":
                         bool.TryParse(array2[1], out alBaraTaxa);

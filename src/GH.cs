@@ -116,7 +116,7 @@ namespace Bildspel
 
         internal static bool GetTaxafiler()
         {
-            string url = "https://alronix.se/update10/" + assemblyName + "/Taxar/";
+            string url = Conf.updateServer + assemblyName + "/Taxar/";
             //download csv - iff we find it exists
             string filelist = DownloadFile(url + "Taxar.csv", "Taxar.csv");
             if (filelist == "")
