@@ -135,12 +135,13 @@ namespace Bildspel
                     return result;
                 foreach (string namn in root.GetSubKeyNames())
                 {
-                    foreach (string datum in new[] { "" }.Concat(root.OpenSubKey(namn).GetSubKeyNames()))
+                    using (RegistryKey nameKey = root.OpenSubKey(namn))
+                    foreach (string datum in new[] { "" }.Concat(nameKey.GetSubKeyNames()))
                     {
                         string motiv = "", plats = "";
                         string[] besk = null;
-                        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(GetKeyPath(namn, datum)))
-                            if (ReadBilddata(key, ref motiv, ref plats, ref besk))
+                        using (RegistryKey dateKey = datum == "" ? null : nameKey.OpenSubKey(datum))
+                            if (ReadBilddata(dateKey ?? nameKey, ref motiv, ref plats, ref besk))
                                 result.Add(new Registerdata() { Key_Namn = namn, Key_Datum = datum, Motiv = motiv, Plats = plats, Besk = string.Join("\n", besk) });
                     }
                 }
