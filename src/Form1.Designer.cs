@@ -415,7 +415,7 @@ namespace Bildspel
             this.importeraBildinfoToolStripMenuItem.ToolTipText = "Importerar en .reg-fil med egeninskriven bildinformation (exempelvis skapad genom" +
     " exportfunktionen). Ger möjlighet att se om det finns krockar, så att ingen info" +
     "rmation skrivs över.";
-            this.importeraBildinfoToolStripMenuItem.Visible = false;
+            this.importeraBildinfoToolStripMenuItem.Visible = true;
             this.importeraBildinfoToolStripMenuItem.Click += new System.EventHandler(this.importeraBildinfoToolStripMenuItem_Click);
             // 
             // hjälpToolStripMenuItem1

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -39,6 +40,11 @@ namespace Bildspel.HelperForms
         /// </summary>
         List<bilddata> combinedData;
 
+        /// <summary>
+        /// The folder of the last imported file, where the backup and the merged .reg file go.
+        /// </summary>
+        string importFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+
 
         DataGridView dgvRegister;
         GroupBox groupBox1;
@@ -63,6 +69,7 @@ namespace Bildspel.HelperForms
         GroupBox gbSettings2;
         CheckBox cbCopyOfNewFile;
         CheckBox cbSakerhetskopia;
+        Button btnSave;
         System.ComponentModel.IContainer components = null;
         #endregion
         #region Code
@@ -116,7 +123,7 @@ namespace Bildspel.HelperForms
                 bool lika = info(b.OrigMotiv, b.OrigPlats, b.OrigBesk) == info(b.ImpMotiv, b.ImpPlats, b.ImpBesk);
                 if ((rbOnlyOriginal.Checked && !dator) || (rbOnlyNew.Checked && !import) || (rbOnlyConflicts.Checked && (!dator || !import || lika)) || (rbOnlyMatches.Checked && (!dator || !import || !lika)))
                     continue;
-                dgvRegister.Rows.Add((b.Key_Namn + " " + b.Key_Datum).Trim(), info(b.OrigMotiv, b.OrigPlats, b.OrigBesk), info(b.ImpMotiv, b.ImpPlats, b.ImpBesk), info(b.ChosenMotiv, b.ChosenPlats, b.ChosenBesk));
+                dgvRegister.Rows[dgvRegister.Rows.Add((b.Key_Namn + " " + b.Key_Datum).Trim(), info(b.OrigMotiv, b.OrigPlats, b.OrigBesk), info(b.ImpMotiv, b.ImpPlats, b.ImpBesk), info(b.ChosenMotiv, b.ChosenPlats, b.ChosenBesk))].Tag = i;
             }
 
         }
@@ -129,8 +136,49 @@ namespace Bildspel.HelperForms
             using (OpenFileDialog ofd = new OpenFileDialog() { Filter = "Registerfiler (*.reg)|*.reg|Alla filer (*.*)|*.*" })
             {
                 if (ofd.ShowDialog() == DialogResult.OK)
-                    CombineRegdata(WinInteractions.ParseRegFile(ofd.FileName), true);
+                    dgvRegister_DragDrop(dgvRegister, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { ofd.FileName }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             }
+        }
+
+        /// <summary>
+        /// A double-click on a row's "Från datorn" or "Från importfil" copies that side into the
+        /// row's "Vald info".
+        /// </summary>
+        void dgvRegister_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || (e.ColumnIndex != colOriginal.Index && e.ColumnIndex != colFromFile.Index))
+                return;
+            int i = (int)dgvRegister.Rows[e.RowIndex].Tag;
+            bilddata b = combinedData[i];
+            bool dator = e.ColumnIndex == colOriginal.Index;
+            b.ChosenMotiv = dator ? b.OrigMotiv : b.ImpMotiv;
+            b.ChosenPlats = dator ? b.OrigPlats : b.ImpPlats;
+            b.ChosenBesk = dator ? b.OrigBesk : b.ImpBesk;
+            combinedData[i] = b;
+            dgvRegister.Rows[e.RowIndex].Cells[colChosen.Index].Value = dgvRegister.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+        }
+
+        /// <summary>
+        /// Writes each key's "Vald info" to the registry, after a backup of the computer's info when
+        /// "Säkerhetskopiera" is ticked; with "Spara nytt reg. som fil" the result is saved as a .reg
+        /// file as well. Nothing is written while a key with info has an empty "Vald info".
+        /// </summary>
+        void btnSave_Click(object sender, EventArgs e)
+        {
+            Func<string, string, string, bool> tom = (motiv, plats, besk) => string.IsNullOrEmpty(motiv + plats + besk);
+            if (combinedData.Any(b => tom(b.ChosenMotiv, b.ChosenPlats, b.ChosenBesk) && !(tom(b.OrigMotiv, b.OrigPlats, b.OrigBesk) && tom(b.ImpMotiv, b.ImpPlats, b.ImpBesk))))
+            {
+                MessageBox.Show("Vald info saknas för någon nyckel som har information. Inget har sparats.");
+                return;
+            }
+            string tid = DateTime.Now.ToString("yyyy-MM-dd_HHmmss");
+            if (cbSakerhetskopia.Checked)
+                WinInteractions.ExportBilddata(Path.Combine(importFolder, "Bilddata_säkerhetskopia_" + tid + ".reg"));
+            foreach (bilddata b in combinedData)
+                WinInteractions.SetBilddata(b.Key_Namn, b.Key_Datum, b.ChosenMotiv, b.ChosenPlats, (b.ChosenBesk ?? "").Split('\n'));
+            if (cbCopyOfNewFile.Checked)
+                WinInteractions.ExportBilddata(Path.Combine(importFolder, "Bilddata_sammanslagen_" + tid + ".reg"));
+            MessageBox.Show("Klar!");
         }
 
         /// <summary>
@@ -266,6 +314,7 @@ namespace Bildspel.HelperForms
             strHelp += "Välj om kopior på registerinformationen ska sparas som .reg-filer.\n";
             strHelp += "\tSäkerhetskopiera: En kopia på datorns aktuella registerinformation (som rör Bildspel) sparas som fil.\n";
             strHelp += "\tSpara nytt reg. som fil: En kopia på den sammanslagna registerinformationen sparas som fil.\n";
+            strHelp += "Filerna sparas i samma mapp som importfilen, med datum och tid i namnet.\n";
             
             FrmMsgBox.ShowMsg(strHelp, "Hjälp: importera registerdata");
 
@@ -293,6 +342,7 @@ namespace Bildspel.HelperForms
                 {
                     files = (string[])fromFile;
                     CombineRegdata(WinInteractions.ParseRegFile(files[0]), true);
+                    importFolder = Path.GetDirectoryName(files[0]);
 
                 }
                 catch (Exception ex)
@@ -347,6 +397,7 @@ namespace Bildspel.HelperForms
             this.gbSettings2 = new GroupBox();
             this.cbSakerhetskopia = new CheckBox();
             this.cbCopyOfNewFile = new CheckBox();
+            this.btnSave = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRegister)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.gbChooseInfo.SuspendLayout();
@@ -377,6 +428,7 @@ namespace Bildspel.HelperForms
             this.dgvRegister.TabIndex = 0;
             this.dgvRegister.DragDrop += new DragEventHandler(this.dgvRegister_DragDrop);
             this.dgvRegister.DragEnter += new DragEventHandler(this.dgvRegister_DragEnter);
+            this.dgvRegister.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvRegister_CellDoubleClick);
             // 
             // groupBox1
             // 
@@ -603,11 +655,23 @@ namespace Bildspel.HelperForms
             this.toolTip1.SetToolTip(this.cbCopyOfNewFile, "Spara den nysammanslagna informationen som en .reg-fil, att ha som säkerhetskopia eller för att kunna flytta den till en annan dator.");
             this.cbCopyOfNewFile.UseVisualStyleBackColor = true;
             // 
+            // btnSave
+            // 
+            this.btnSave.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnSave.Location = new Point(968, 448);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(129, 26);
+            this.btnSave.TabIndex = 7;
+            this.btnSave.Text = "Spara";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            // 
             // FrmImportRegister
             // 
             this.AutoScaleDimensions = new SizeF(8F, 16F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1104, 604);
+            this.Controls.Add(this.btnSave);
             this.Controls.Add(this.gbSettings2);
             this.Controls.Add(this.gbSettings1);
             this.Controls.Add(this.btnOpen);

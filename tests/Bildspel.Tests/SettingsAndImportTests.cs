@@ -38,6 +38,57 @@ namespace Bildspel.Tests
             Assert.Contains("Interval::3000", File.ReadAllLines(ConfigPath));
         }
 
+        private static void Drop(FrmImportRegister f, string file)
+        {
+            typeof(FrmImportRegister).GetMethod("dgvRegister_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { Find<DataGridView>(f, "dgvRegister"), new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+        }
+
+        [Fact]
+        public void ImportSavesTheChosenInfoOnlyWhenEveryKeyHasOne()
+        {
+            WinInteractions.SetBilddata("a.jpg", "", "Blåmes", "Ystad", new[] { "rad 1", "rad 2" });
+            WinInteractions.SetBilddata("b.jpg", "2024-05-03 14:22:10", "Skata", "Gotland", new string[0]);
+            WinInteractions.SetBilddata("c.jpg", "", "Talgoxe", "Lund", new string[0]);
+            string file = Path.Combine(Dir, "Bilddata.reg");
+            WinInteractions.ExportBilddata(file);
+            WinInteractions.DeleteBilddata("c.jpg", "");
+            WinInteractions.SetBilddata("b.jpg", "2024-05-03 14:22:10", "Skata", "Öland", new string[0]);
+
+            Form1 main = new Form1();
+            main.Show();
+            ToolStripMenuItem item = (ToolStripMenuItem)typeof(Form1).GetField("importeraBildinfoToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Assert.True(item.Available);
+            item.PerformClick();
+            FrmImportRegister f = Application.OpenForms.OfType<FrmImportRegister>().Single();
+            Find<RadioButton>(f, "rbDefaultOriginal").Checked = true;
+            Drop(f, file);
+
+            // c.jpg is only in the file, so "Datorns" leaves its "Vald info" empty.
+            AnswerDialogs(d => d.Close());
+            Find<Button>(f, "btnSave").PerformClick();
+            WinInteractions.GetBilddata("c.jpg", "", out string motiv, out string plats, out string[] besk);
+            Assert.Equal("", motiv);
+            Assert.Single(Directory.GetFiles(Dir, "*.reg"));
+
+            DataGridView grid = Find<DataGridView>(f, "dgvRegister");
+            foreach (string key in new[] { "b.jpg 2024-05-03 14:22:10", "c.jpg" })
+                typeof(FrmImportRegister).GetMethod("dgvRegister_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(2, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == key).Index) });
+            AnswerDialogs(d => d.Close());
+            Find<Button>(f, "btnSave").PerformClick();
+
+            WinInteractions.GetBilddata("a.jpg", "", out motiv, out plats, out besk);
+            Assert.Equal(("Blåmes", "Ystad", "rad 1|rad 2"), (motiv, plats, string.Join("|", besk)));
+            WinInteractions.GetBilddata("b.jpg", "2024-05-03 14:22:10", out motiv, out plats, out besk);
+            Assert.Equal("Gotland", plats);
+            WinInteractions.GetBilddata("c.jpg", "", out motiv, out plats, out besk);
+            Assert.Equal(("Talgoxe", "Lund"), (motiv, plats));
+            var backup = WinInteractions.ParseRegFile(Directory.GetFiles(Dir, "Bilddata_säkerhetskopia_*.reg").Single());
+            Assert.Equal(new[] { "a.jpg Ystad", "b.jpg Öland" }, backup.Select(r => r.Key_Namn + " " + r.Plats).OrderBy(k => k));
+            Assert.Equal(3, WinInteractions.ParseRegFile(Directory.GetFiles(Dir, "Bilddata_sammanslagen_*.reg").Single()).Count);
+        }
+
         [Fact]
         public void ImportListsBothSidesAndFiltersThem()
         {
@@ -54,9 +105,7 @@ namespace Bildspel.Tests
             FrmImportRegister f = Application.OpenForms.OfType<FrmImportRegister>().Single();
             DataGridView grid = Find<DataGridView>(f, "dgvRegister");
             Assert.Equal(3, grid.Rows.Count);
-            DataGridView drop = grid;
-            typeof(FrmImportRegister).GetMethod("dgvRegister_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { drop, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            Drop(f, file);
 
             Func<string[]> keys = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).OrderBy(k => k).ToArray();
             Assert.Equal(new[] { "a.jpg", "b.jpg 2024-05-03 14:22:10", "c.jpg", "d.jpg 2020-01-01 10:00:00" }, keys());
