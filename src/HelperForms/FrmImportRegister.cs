@@ -191,7 +191,7 @@ namespace Bildspel.HelperForms
             {
                 combinedData = new List<bilddata>();
             }
-            else if (combinedData.Count > 0)
+            else
             {
                 // Values from the new data are put in Imp fields here whatever their source; when
                 // they come from the computer, xDator below still reads Orig fields from them.

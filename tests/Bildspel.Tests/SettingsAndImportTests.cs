@@ -90,6 +90,21 @@ namespace Bildspel.Tests
         }
 
         [Fact]
+        public void ImportToAComputerWithoutInfoTakesTheDefaultChoice()
+        {
+            WinInteractions.SetBilddata("a.jpg", "", "Blåmes", "Ystad", new string[0]);
+            string file = Path.Combine(Dir, "Bilddata.reg");
+            WinInteractions.ExportBilddata(file);
+            WinInteractions.DeleteBilddata("a.jpg", "");
+
+            FrmImportRegister.ShowForm();
+            FrmImportRegister f = Application.OpenForms.OfType<FrmImportRegister>().Single();
+            Find<RadioButton>(f, "rbDefaultImported").Checked = true;
+            Drop(f, file);
+            Assert.Equal("Blåmes\nYstad\n", Find<DataGridView>(f, "dgvRegister").Rows[0].Cells[3].Value);
+        }
+
+        [Fact]
         public void ImportListsBothSidesAndFiltersThem()
         {
             WinInteractions.SetBilddata("a.jpg", "", "Blåmes", "Ystad", new[] { "lika" });
