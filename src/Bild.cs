@@ -190,7 +190,7 @@ namespace Bildspel
             {
                 using (Image fromFile = Image.FromFile(path))
                 {
-                    properties = fromFile.PropertyItems;
+                    properties = Metadata.ToMachineOrder(path, fromFile.PropertyItems);
                     image = new Bitmap(fromFile);
                 }
             }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
 
 namespace Bildspel
 {
@@ -52,6 +55,23 @@ namespace Bildspel
                 default: return -1;
             }
 
+        }
+
+        /// <summary>
+        /// GDI+ on Windows hands the numeric values over in the machine's (little-endian) order, which
+        /// GetGPS and GetData read; Mono's System.Drawing hands them over in the file's. So when the
+        /// picture's EXIF is big-endian ("MM"), each 2- or 4-byte unit of types 3, 4, 5, 8, 9 and 10
+        /// is turned round there.
+        /// </summary>
+        internal static PropertyItem[] ToMachineOrder(string path, PropertyItem[] props)
+        {
+            using (FileStream fs = File.OpenRead(path))
+                if (Environment.OSVersion.Platform != PlatformID.Unix || !Encoding.ASCII.GetString(new BinaryReader(fs).ReadBytes(65536)).Contains("Exif\0\0MM"))
+                    return props;
+            foreach (PropertyItem prop in props.Where(p => new short[] { 3, 4, 5, 8, 9, 10 }.Contains(p.Type)))
+                for (int unit = Math.Min(GetTypeLength(prop.Type), 4), i = 0; i + unit <= prop.Value.Length; i += unit)
+                    Array.Reverse(prop.Value, i, unit);
+            return props;
         }
 
         /// <summary>

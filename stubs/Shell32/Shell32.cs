@@ -60,11 +60,19 @@ namespace Shell32
             try
             {
                 // Mono's System.Drawing reads the EXIF items only from a file, not from a stream.
+                // It also hands the numbers over in the file's byte order, and the readers below take
+                // the machine's (little-endian), so big-endian ("MM") units are turned round first.
+                bool bigEndian = Encoding.ASCII.GetString(File.ReadAllBytes(path)).Contains("Exif\0\0MM");
                 using (Image image = Image.FromFile(path))
                 {
                     item.Details["Bildstorlek"] = image.Width + " x " + image.Height;
                     foreach (PropertyItem prop in image.PropertyItems)
+                    {
+                        int unit = prop.Type == 3 || prop.Type == 8 ? 2 : prop.Type == 4 || prop.Type == 5 || prop.Type == 9 || prop.Type == 10 ? 4 : 0;
+                        for (int i = 0; bigEndian && unit > 0 && i + unit <= prop.Value.Length; i += unit)
+                            Array.Reverse(prop.Value, i, unit);
                         ReadExif(prop, item.Details);
+                    }
                 }
             }
             catch (Exception ex) when (ex is ArgumentException || ex is OutOfMemoryException)

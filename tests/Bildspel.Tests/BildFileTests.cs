@@ -94,6 +94,9 @@ namespace Bildspel.Tests
             Assert.NotNull(WaitForStubCall("xdg-open https://www.google.com/maps?q=59.5,17.25"));
             b.HandleKey(Keys.V);
             Assert.NotNull(WaitForStubCall("xdg-open https://vilkenart.se/Art.aspx?Namn=Cyanistes%20caeruleus"));
+
+            Bild.CreateBild(CopyExifImage(Dir, "IMG_2.jpg", "exif-mm.jpg")).HandleKey(Keys.M);
+            Assert.NotNull(WaitForStubCall("xdg-open https://www.google.com/maps?q=59.8586,17.6389"));
         }
     }
 }

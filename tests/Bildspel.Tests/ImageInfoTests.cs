@@ -19,6 +19,8 @@ namespace Bildspel.Tests
 
             Assert.Equal(new[] { "Kameramodell: Canon EOS R7", "Fotodatum: 2024-05-03 14:22", "Exponeringstid: 1/250 sek.", "Bländartal: f/5,6", "ISO-hastighet: ISO-400", "Blixt: Ingen blixt" },
                 info.ConvertAll(p => p[0] + ": " + p[1]));
+            Assert.Equal(new[] { "Exponeringstid: 1/320 sek.", "ISO-hastighet: ISO-640" },
+                FrmImageInfo.GetShortInfo(CopyExifImage(Dir, "IMG_2.jpg", "exif-mm.jpg")).ConvertAll(p => p[0] + ": " + p[1]));
         }
 
         [Fact]

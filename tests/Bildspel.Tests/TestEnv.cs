@@ -59,13 +59,14 @@ namespace Bildspel.Tests
 
         /// <summary>
         /// The test picture with EXIF: date taken 2024-05-03 14:22:10, Canon EOS R7, 1/250 s,
-        /// f/5.6, ISO 400, GPS 59°30'N 17°15'E.
+        /// f/5.6, ISO 400, GPS 59°30'N 17°15'E. exif-mm.jpg has big-endian EXIF: 1/320 s, ISO 640,
+        /// GPS 59.8586 N 17.6389 E.
         /// </summary>
-        protected string CopyExifImage(string folder, string name)
+        protected string CopyExifImage(string folder, string name, string data = "exif.jpg")
         {
             Directory.CreateDirectory(folder);
             string path = Path.Combine(folder, name);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "exif.jpg"), path);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", data), path);
             return path;
         }
 
