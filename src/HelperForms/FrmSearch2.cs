@@ -14,6 +14,7 @@ namespace Bildspel.HelperForms {
         private List<string> _files = new List<string>();
         private List<string> search = new List<string>();
         private List<string> musts = new List<string>();
+        private List<string> nots = new List<string>();
         private bool showArtlista = false;
         private List<IGrouping<string, Artinstans>> Arter = new List<IGrouping<string, Artinstans>>();
         private ContextMenu contextMenu = new ContextMenu();
@@ -373,6 +374,7 @@ namespace Bildspel.HelperForms {
                     // A must-phrase is missed only if neither the case-folded path nor the
                     // original path contains it.
                     for (int j = 0; j < musts.Count; j++) if ((cbMatchCase.Checked || !folder.Replace(tbSearchFolder.Text, "").ToLower().Contains(musts[j])) && !folder.Replace(tbSearchFolder.Text, "").Contains(musts[j])) eligible = false;
+                    for (int j = 0; j < nots.Count; j++) if (foldername.Contains(nots[j])) eligible = false;
                     if (eligible) {
                         for (int j = 0; j < search.Count; j++) {
                             // With the date option on, a run of leading digits is stripped, then
@@ -413,6 +415,7 @@ namespace Bildspel.HelperForms {
                             // eligible is reset to true after each file, so one file that fails a
                             // must-phrase does not exclude the others.
                             for (int k = 0; k < musts.Count; k++) if ((cbMatchCase.Checked || !files[j].Replace(tbSearchFolder.Text, "").ToLower().Contains(musts[k])) && !files[j].Replace(tbSearchFolder.Text, "").Contains(musts[k])) eligible = false;
+                            for (int k = 0; k < nots.Count; k++) if (filename.Contains(nots[k])) eligible = false;
                             if (eligible) {
                                 for (int k = 0; k < search.Count; k++) {
                                     if (cbOnlyFullFilenameMatches.Checked && search[k] == filename && !Files.Contains(files[j])) {
@@ -436,7 +439,8 @@ namespace Bildspel.HelperForms {
 
         /// <summary>
         /// Splits the search box on ';'. Phrases starting with '+' become musts, with every '+'
-        /// removed, and the rest are plain phrases. Quotes are stripped. When case is ignored, the
+        /// removed, phrases starting with '-' become nots, which leave out the folders and files whose
+        /// name holds them, and the rest are plain phrases. Quotes are stripped. When case is ignored, the
         /// search box text itself is lowercased. For example, "Blå;+Eskilstuna" gives search
         /// ["blå"] and musts ["eskilstuna"].
         /// </summary>
@@ -444,10 +448,11 @@ namespace Bildspel.HelperForms {
             if (!cbMatchCase.Checked) tbSearch.Text = tbSearch.Text.ToLower();
             search.Clear();
             musts.Clear();
+            nots.Clear();
             List<string> frases = tbSearch.Text.Split(';').ToList();
             foreach (string f in frases) {
                 string frase = f.Trim().Replace("\"", "");
-                if(frase.StartsWith("+")) musts.Add(frase.Replace("+","")); else search.Add(frase);
+                if(frase.StartsWith("+")) musts.Add(frase.Replace("+","")); else if(frase.StartsWith("-")) nots.Add(frase.Substring(1)); else search.Add(frase);
             }
             // If there are only musts, the first one is promoted to a plain phrase. For example,
             // "+a;+b" gives search ["a"] and musts ["b"].

@@ -72,6 +72,12 @@ namespace Bildspel.Tests
             found = Results(f, "btnSearch");
             Assert.Contains(Path.Combine(root, "2021-05-03 - blåmes"), found);
             Assert.DoesNotContain(Path.Combine(root, "Blåmes"), found);
+
+            search.Text = "blåmes;skata;-eskilstuna;-2021";
+            found = Results(f, "btnSearch");
+            Assert.Contains(Path.Combine(root, "Blåmes"), found);
+            Assert.DoesNotContain(Path.Combine(root, "2021-05-03 - blåmes"), found);
+            Assert.DoesNotContain(Path.Combine(root, "Resa", "Skata, Eskilstuna.jpg"), found);
         }
 
         [Fact]
