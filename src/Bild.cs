@@ -51,6 +51,17 @@ namespace Bildspel
         /// </summary>
         private readonly Stack<Tuple<string, byte[], int>> removed = new Stack<Tuple<string, byte[], int>>();
 
+        /// <summary>
+        /// The screensavers on the other screens that show this one's pictures at the same time.
+        /// </summary>
+        private readonly List<Bild> followers = new List<Bild>();
+
+        /// <summary>
+        /// Random order as set, and always for screensavers on all screens that show different
+        /// pictures.
+        /// </summary>
+        private bool RandomOrder { get { return Conf.showRandomOrder || (asScreensaver && Conf.screensaverOnAllScreens && Conf.showDifferentImagesOnDifferentScreens); } }
+
         internal string CurrentPath { get { return historyPos >= 0 ? history[historyPos] : ""; } }
         internal List<string> Images { get { return images; } }
 
@@ -86,7 +97,7 @@ namespace Bildspel
                 startIndex = 0;
             }
             if (startIndex < 0 && this.images.Count > 0)
-                startIndex = Conf.showRandomOrder ? random.Next(this.images.Count) : 0;
+                startIndex = RandomOrder ? random.Next(this.images.Count) : 0;
             if (startIndex >= 0)
                 ShowImage(startIndex);
 
@@ -158,6 +169,16 @@ namespace Bildspel
             SetDesktopLocation(x, y);
         }
 
+        /// <summary>
+        /// The screensaver on another screen stops its own changes and shows this one's pictures.
+        /// </summary>
+        internal void ShowAlsoOn(Bild other)
+        {
+            other.timer.Stop();
+            followers.Add(other);
+            other.ShowImage(other.images.IndexOf(CurrentPath));
+        }
+
         #endregion
 
         #region Bildbyte
@@ -208,6 +229,8 @@ namespace Bildspel
             Text = "Bildspel - " + Path.GetFileName(path);
             Conf.lastShownImage = path;
             Conf.WriteLastImage(path);
+            foreach (Bild b in followers)
+                b.ShowImage(b.images.IndexOf(path));
             Invalidate();
         }
 
@@ -219,14 +242,14 @@ namespace Bildspel
         {
             if (images.Count == 0)
                 return;
-            bool skipHistory = Conf.getNewImageWhenForwardInHistory || (Conf.getNewImageWhenForwardInHistory_OnlyRandom && Conf.showRandomOrder);
+            bool skipHistory = Conf.getNewImageWhenForwardInHistory || (Conf.getNewImageWhenForwardInHistory_OnlyRandom && RandomOrder);
             if (historyPos < history.Count - 1 && !skipHistory)
             {
                 historyPos++;
                 LoadImage();
             }
             else
-                ShowImage(Conf.showRandomOrder ? random.Next(images.Count) : index + 1);
+                ShowImage(RandomOrder ? random.Next(images.Count) : index + 1);
         }
 
         /// <summary>
@@ -240,7 +263,7 @@ namespace Bildspel
                 historyPos--;
                 LoadImage();
             }
-            else if (!Conf.showRandomOrder && images.Count > 0)
+            else if (!RandomOrder && images.Count > 0)
             {
                 history.Insert(0, images[((index - 1) % images.Count + images.Count) % images.Count]);
                 historyPos = 0;
@@ -301,7 +324,7 @@ namespace Bildspel
                     bool up = key == Keys.Up;
                     if (mod == Keys.Control) Pan(0, up ? 1 : -1);
                     else if (mod == Keys.Alt) ChangeInterval(up ? Conf.intervalChangeSize : -Conf.intervalChangeSize);
-                    else if (!Conf.showRandomOrder) ShowImage(index + (up ? Conf.nrOfImagesInBigSkip : -Conf.nrOfImagesInBigSkip));
+                    else if (!RandomOrder) ShowImage(index + (up ? Conf.nrOfImagesInBigSkip : -Conf.nrOfImagesInBigSkip));
                     break;
                 case Keys.Add:
                 case Keys.Oemplus: Zoom(zoomStep + 1, null); break;

@@ -157,6 +157,9 @@ namespace Bildspel
                         s.Show();
                         s.FormClosed += new FormClosedEventHandler(Screensaver_FormClosed);
                     }
+                    if (!Conf.showDifferentImagesOnDifferentScreens)
+                        foreach (Bild s in screensavers.Skip(1))
+                            screensavers[0].ShowAlsoOn(s);
                     ScreenSaverClosed += new EventHandler(Form1_ScreenSaverClosed);
                 }
                 else
