@@ -634,7 +634,7 @@ namespace Bildspel
                 CheckBox cbTieToName = new CheckBox() { Name = "cbTieToName", Text = "Knyt till bildnamn", Left = 100, Top = 165, Width = 220 };
                 Button btnSave = new Button() { Text = "Spara", Left = 160, Top = 195, DialogResult = DialogResult.OK };
                 Button btnCancel = new Button() { Text = "Avbryt", Left = 245, Top = 195, DialogResult = DialogResult.Cancel };
-                f.Controls.AddRange(new Control[] { new Label() { Text = "Motiv", Left = 10, Top = 13 }, new Label() { Text = "Plats", Left = 10, Top = 43 }, new Label() { Text = "Beskrivning", Left = 10, Top = 73 }, tbMotiv, tbPlats, tbBeskrivning, cbTieToName, btnSave, btnCancel });
+                f.Controls.AddRange(new Control[] { new Label() { Text = "Motiv", Left = 10, Top = 13, AutoSize = true }, new Label() { Text = "Plats", Left = 10, Top = 43, AutoSize = true }, new Label() { Text = "Beskrivning", Left = 10, Top = 73, AutoSize = true }, tbMotiv, tbPlats, tbBeskrivning, cbTieToName, btnSave, btnCancel });
                 f.AcceptButton = btnSave;
                 f.CancelButton = btnCancel;
                 if (f.ShowDialog(this) == DialogResult.OK)

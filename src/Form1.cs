@@ -386,6 +386,7 @@ namespace Bildspel
 
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
+            timer.Stop();
             notifyIcon1.Visible = false;
             notifyIcon1.Dispose();
         }

@@ -72,12 +72,12 @@ namespace Bildspel
                 // After an update start the leftover autoupdate.exe beside the program is removed.
                 if (File.Exists(Application.StartupPath + "\\autoupdate.exe"))
                     File.Delete(Application.StartupPath + "\\autoupdate.exe");
-                RT.LogStart("Uppdaterat");
+                RT.LogStart(path);
             }
             else if (path.Contains("auto"))
             {
                 Application.Run(new Form1("auto"));
-                RT.LogStart("Auto");
+                RT.LogStart(path);
             }
 
             else if(path.Contains("search"))
@@ -88,9 +88,7 @@ namespace Bildspel
             {
                 MessageBox.Show("Börds är inte implementerat. Kontakta Elsa.\nStartargument: " + path);
                 Application.Run(new Form1());
-                // Substring(8) assumes the argument begins with the scheme prefix. A shorter
-                // lowercased argument would throw here.
-                RT.LogStart(path.ToLower().Substring(8));
+                RT.LogStart(path);
             }
             else if (File.Exists(path))
             {

@@ -221,10 +221,10 @@ namespace Bildspel.HelperForms
 
             try
             {
-                // Keeps only the part from the last backslash on, backslash included, so the
-                // lookup is by bare file name and not by folder. With no backslash LastIndexOf
-                // gives -1 and Substring throws, which is reported as a missing path.
-                file = tbNewFile.Text.Substring(tbNewFile.Text.LastIndexOf(@"\"));
+                // Keeps only the part from the last separator (\ or /) on, separator included, so
+                // the lookup is by bare file name and not by folder. With no separator
+                // LastIndexOfAny gives -1 and Substring throws, which is reported as a missing path.
+                file = tbNewFile.Text.Substring(tbNewFile.Text.LastIndexOfAny(RT.PathSeparators));
             }
             catch
             {
