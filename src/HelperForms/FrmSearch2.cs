@@ -439,10 +439,10 @@ namespace Bildspel.HelperForms {
 
         /// <summary>
         /// Splits the search box on ';'. Phrases starting with '+' become musts, with every '+'
-        /// removed, phrases starting with '-' become nots, which leave out the folders and files whose
-        /// name holds them, and the rest are plain phrases. Quotes are stripped. When case is ignored, the
-        /// search box text itself is lowercased. For example, "Blå;+Eskilstuna" gives search
-        /// ["blå"] and musts ["eskilstuna"].
+        /// removed, phrases starting with '-' become nots, which leave out the folders and files
+        /// whose name holds them, and the rest are plain phrases. Quotes are stripped. When case is
+        /// ignored, the search box text itself is lowercased. For example, "Blå;+Eskilstuna" gives
+        /// search ["blå"] and musts ["eskilstuna"].
         /// </summary>
         private void GetSearchFrases() {
             if (!cbMatchCase.Checked) tbSearch.Text = tbSearch.Text.ToLower();
