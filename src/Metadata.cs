@@ -65,8 +65,10 @@ namespace Bildspel
         /// </summary>
         internal static PropertyItem[] ToMachineOrder(string path, PropertyItem[] props)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+                return props;
             using (FileStream fs = File.OpenRead(path))
-                if (Environment.OSVersion.Platform != PlatformID.Unix || !Encoding.ASCII.GetString(new BinaryReader(fs).ReadBytes(65536)).Contains("Exif\0\0MM"))
+                if (!Encoding.ASCII.GetString(new BinaryReader(fs).ReadBytes(65536)).Contains("Exif\0\0MM"))
                     return props;
             foreach (PropertyItem prop in props.Where(p => new short[] { 3, 4, 5, 8, 9, 10 }.Contains(p.Type)))
                 for (int unit = Math.Min(GetTypeLength(prop.Type), 4), i = 0; i + unit <= prop.Value.Length; i += unit)

@@ -62,7 +62,9 @@ namespace Shell32
                 // Mono's System.Drawing reads the EXIF items only from a file, not from a stream.
                 // It also hands the numbers over in the file's byte order, and the readers below take
                 // the machine's (little-endian), so big-endian ("MM") units are turned round first.
-                bool bigEndian = Encoding.ASCII.GetString(File.ReadAllBytes(path)).Contains("Exif\0\0MM");
+                bool bigEndian;
+                using (FileStream fs = File.OpenRead(path))
+                    bigEndian = Encoding.ASCII.GetString(new BinaryReader(fs).ReadBytes(65536)).Contains("Exif\0\0MM");
                 using (Image image = Image.FromFile(path))
                 {
                     item.Details["Bildstorlek"] = image.Width + " x " + image.Height;
