@@ -161,7 +161,8 @@ namespace Bildspel.HelperForms
         /// <summary>
         /// Writes each key's "Vald info" to the registry, after a backup of the computer's info when
         /// "Säkerhetskopiera" is ticked; with "Spara nytt reg. som fil" the result is saved as a .reg
-        /// file as well. Nothing is written while a key with info has an empty "Vald info".
+        /// file as well. Nothing is written while a key with info has an empty "Vald info". After
+        /// writing, the list starts over from the computer's info, as when the window opens.
         /// </summary>
         void btnSave_Click(object sender, EventArgs e)
         {
@@ -178,6 +179,8 @@ namespace Bildspel.HelperForms
                 WinInteractions.SetBilddata(b.Key_Namn, b.Key_Datum, b.ChosenMotiv, b.ChosenPlats, (b.ChosenBesk ?? "").Split('\n'));
             if (cbCopyOfNewFile.Checked)
                 WinInteractions.ExportBilddata(Path.Combine(importFolder, "Bilddata_sammanslagen_" + tid + ".reg"));
+            combinedData = null;
+            CombineRegdata(WinInteractions.GetRegInfo(), false);
             MessageBox.Show("Klar!");
         }
 

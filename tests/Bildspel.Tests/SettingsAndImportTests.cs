@@ -48,6 +48,8 @@ namespace Bildspel.Tests
         public void ImportSavesTheChosenInfoOnlyWhenEveryKeyHasOne()
         {
             WinInteractions.SetBilddata("a.jpg", "", "Blåmes", "Ystad", new[] { "rad 1", "rad 2" });
+            string onlyA = Path.Combine(Directory.CreateDirectory(Path.Combine(Dir, "a")).FullName, "Bilddata.reg");
+            WinInteractions.ExportBilddata(onlyA);
             WinInteractions.SetBilddata("b.jpg", "2024-05-03 14:22:10", "Skata", "Gotland", new string[0]);
             WinInteractions.SetBilddata("c.jpg", "", "Talgoxe", "Lund", new string[0]);
             string file = Path.Combine(Dir, "Bilddata.reg");
@@ -87,6 +89,15 @@ namespace Bildspel.Tests
             var backup = WinInteractions.ParseRegFile(Directory.GetFiles(Dir, "Bilddata_säkerhetskopia_*.reg").Single());
             Assert.Equal(new[] { "a.jpg Ystad", "b.jpg Öland" }, backup.Select(r => r.Key_Namn + " " + r.Plats).OrderBy(k => k));
             Assert.Equal(3, WinInteractions.ParseRegFile(Directory.GetFiles(Dir, "Bilddata_sammanslagen_*.reg").Single()).Count);
+
+            // A second file in the same window joins what Spara wrote, not the computer's old info.
+            Drop(f, onlyA);
+            AnswerDialogs(d => d.Close());
+            Find<Button>(f, "btnSave").PerformClick();
+            WinInteractions.GetBilddata("b.jpg", "2024-05-03 14:22:10", out motiv, out plats, out besk);
+            Assert.Equal("Gotland", plats);
+            WinInteractions.GetBilddata("c.jpg", "", out motiv, out plats, out besk);
+            Assert.Equal("Talgoxe", motiv);
         }
 
         [Fact]
