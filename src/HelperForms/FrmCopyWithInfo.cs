@@ -239,7 +239,7 @@ namespace Bildspel.HelperForms
             if (cbTieToName.Checked)
                 datum = "";
             else
-                datum = System.IO.File.GetCreationTime(oldFile).ToShortDateString();
+                datum = oldDatum;
 
             WinInteractions.GetBilddata(file, datum, out oldMotiv, out oldPlats, out oldBeskrivning);
 

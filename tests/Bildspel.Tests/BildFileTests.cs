@@ -21,15 +21,21 @@ namespace Bildspel.Tests
         public void CopyWithInfoAndRenameCarryTheStoredInfo()
         {
             string path = CopyExifImage(Dir, "IMG_1.JPG");
+            WinInteractions.SetBilddata("Blåmes, Eskilstuna.JPG", "2024-05-03 14:22:10", "Blåmes", "", new string[0]);
             Bild b = Bild.CreateBild(path);
+            bool infoFound = false;
             AnswerDialogs(d =>
             {
                 Find<TextBox>(d, "tbNewFile").Text = Dir + "\\Blåmes, Eskilstuna.JPG";
+                Find<CheckBox>(d, "cbTieToName").Checked = true;
+                Find<CheckBox>(d, "cbTieToName").Checked = false;
+                infoFound = Find<Label>(d, "lblInfoExistsAlready").Visible;
                 Find<TextBox>(d, "tbMotiv").Text = "Blåmes";
                 Find<TextBox>(d, "tbPlats").Text = "Eskilstuna";
                 Find<Button>(d, "btnSave").PerformClick();
             });
             b.HandleKey(Keys.Control | Keys.Shift | Keys.C);
+            Assert.True(infoFound);
 
             string copy = Path.Combine(Dir, "Blåmes, Eskilstuna.jpg");
             Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(copy));
