@@ -57,6 +57,11 @@ namespace Bildspel
         private readonly List<Bild> followers = new List<Bild>();
 
         /// <summary>
+        /// The screensaver this one follows, which gets its keys; null when it follows none.
+        /// </summary>
+        private Bild leader;
+
+        /// <summary>
         /// Random order as set, and always for screensavers on all screens that show different
         /// pictures.
         /// </summary>
@@ -170,12 +175,14 @@ namespace Bildspel
         }
 
         /// <summary>
-        /// The screensaver on another screen stops its own changes and shows this one's pictures.
+        /// The screensaver on another screen stops its own changes, shows this one's pictures and
+        /// hands its keys to this one.
         /// </summary>
         internal void ShowAlsoOn(Bild other)
         {
             other.timer.Stop();
             followers.Add(other);
+            other.leader = this;
             other.ShowImage(other.images.IndexOf(CurrentPath));
         }
 
@@ -295,7 +302,7 @@ namespace Bildspel
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return HandleKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+            return (leader ?? this).HandleKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>

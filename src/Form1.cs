@@ -387,6 +387,7 @@ namespace Bildspel
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             timer.Stop();
+            ScreenSaverClosed -= Form1_ScreenSaverClosed;
             notifyIcon1.Visible = false;
             notifyIcon1.Dispose();
         }
