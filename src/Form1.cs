@@ -308,8 +308,10 @@ namespace Bildspel
             {
                 fbd.RootFolder = Environment.SpecialFolder.Desktop;
                 if (fbd.ShowDialog() == DialogResult.OK)
+                {
                     dir = fbd.SelectedPath;
-                textBox1.Text = dir;
+                    textBox1.Text = dir;
+                }
             }
         }
 
@@ -411,7 +413,7 @@ namespace Bildspel
                 e.SuppressKeyPress = true;
                 e.Handled = true;
             }
-            else if (e.KeyCode == Keys.H)
+            else if (e.KeyCode == Keys.H && sender != textBox1)
                 FrmMsgBox.ShowHelp();
         }
 

@@ -98,7 +98,14 @@ namespace Bildspel.Tests
             string last = MakeImage(other, "b.jpg");
             Form1 main = new Form1();
             main.Show();
-            Find<TextBox>(main, "textBox1").Text = other;
+            TextBox box = Find<TextBox>(main, "textBox1");
+            box.Text = other;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.H) });
+            Assert.Empty(Application.OpenForms.OfType<FrmMsgBox>());
+            AnswerDialogs(d => d.Close());
+            Find<Button>(main, "btnOpen").PerformClick();
+            Assert.Equal(other, box.Text);
             Find<Button>(main, "btnSetDirectoryAsDefault").PerformClick();
             Assert.Contains("Directory::" + other, File.ReadAllLines(ConfigPath));
 
