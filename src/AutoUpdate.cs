@@ -43,9 +43,9 @@ namespace Bildspel
             try
             {
                 WebClient wc = new WebClient();
-                StreamReader strm = new StreamReader(wc.OpenRead(remoteUri + sfile));
-                string line = strm.ReadToEnd();
-                strm.Close();
+                string line;
+                using (StreamReader strm = new StreamReader(wc.OpenRead(remoteUri + sfile)))
+                    line = strm.ReadToEnd();
                 if (line != "")
                 {
                     string[] b = line.Split('|');
@@ -91,9 +91,9 @@ namespace Bildspel
             try
             {
                 WebClient wc = new WebClient();
-                StreamReader strm = new StreamReader(wc.OpenRead(remoteUri + sfile));
-                string line = strm.ReadToEnd();
-                strm.Close();
+                string line;
+                using (StreamReader strm = new StreamReader(wc.OpenRead(remoteUri + sfile)))
+                    line = strm.ReadToEnd();
                 if (line != "")
                 {
                     string[] b = line.Split('|');

@@ -24,18 +24,18 @@ namespace Bildspel
             sFTPPass = WinInteractions.GetFTPPass();
             File.WriteAllText(sAppFolder + "update.txt", assemblyVersion + "|" + assemblyName+ ".exe");
 
-            if (!UploadUpdate(sAppFolder + "update.txt" , sFTPName, sFTPPass))
-            {
-                MessageBox.Show("Kunde inte ladda upp textfilen.");
-                RT.Log("Uppdatering misslyckad: Kunde inte ladda upp textfilen.");
-                return false;
-            }
-
             if (!UploadUpdate(sAppFolder + @"\" + assemblyName + ".exe", sFTPName, sFTPPass))
             {
                 MessageBox.Show("Kunde inte ladda upp programmet.");
                 RT.Log("Uppdatering misslyckad: Kunde inte ladda upp programmet.");
 
+                return false;
+            }
+
+            if (!UploadUpdate(sAppFolder + "update.txt" , sFTPName, sFTPPass))
+            {
+                MessageBox.Show("Kunde inte ladda upp textfilen.");
+                RT.Log("Uppdatering misslyckad: Kunde inte ladda upp textfilen.");
                 return false;
             }
 
@@ -56,7 +56,14 @@ namespace Bildspel
             string sFileName = Path.GetFileName(sFile);
 
             string ftpUrl = "ftp://alronix.se/" + assemblyName + "/" + sFileName;
-            return FTPUpload(sFile, ftpUrl, sFTPName, sFTPPass);
+            try
+            {
+                return FTPUpload(sFile, ftpUrl, sFTPName, sFTPPass);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         static bool FTPUpload(string sFile, string sDest, string sUser, string sPasswd)
@@ -166,12 +173,12 @@ namespace Bildspel
             try
             {
                 WebRequest request = WebRequest.Create(url);
-                WebResponse getTime = request.GetResponse();
-                HttpWebResponse resp = getTime as HttpWebResponse;
-                StreamReader sOut = new StreamReader(getTime.GetResponseStream());
-                sfileContent = sOut.ReadToEnd();
-                sOut.Dispose();
-                getTime.Dispose();
+                using (WebResponse getTime = request.GetResponse())
+                {
+                    HttpWebResponse resp = getTime as HttpWebResponse;
+                    using (StreamReader sOut = new StreamReader(getTime.GetResponseStream()))
+                        sfileContent = sOut.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
