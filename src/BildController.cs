@@ -62,6 +62,7 @@ namespace Bildspel
       else return;
       int index = windows.IndexOf(sender as Bild2);
       if (index < 0) return;
+      if (!Conf.showDifferentImagesOnDifferentScreens) index = 0;
       paused[index] = true;
       WinInteractions.OpenInExplorer(currentImages[index]);
     }
@@ -103,7 +104,15 @@ namespace Bildspel
     {
       try
       {
+        int index = windows.IndexOf(sender as Bild2);
         if (sender is Bild2) windows.Remove(sender as Bild2);
+        // With one image on all screens only slot 0 is used, so the other lists keep it.
+        if (index >= 0 && Conf.showDifferentImagesOnDifferentScreens)
+        {
+          paused.RemoveAt(index);
+          currentImages.RemoveAt(index);
+          imageHistories.RemoveAt(index);
+        }
       }
       catch
       {

@@ -314,6 +314,8 @@ namespace Bildspel
 
             WriteSorteringsDefaults();
             WriteSearchSettings();
+            WriteArtlistaSettings();
+            WriteCopySettings();
         }
 
         /// <summary>
@@ -442,11 +444,12 @@ namespace Bildspel
                         break;
                     case "ThingsToShowInShortInfo":
                         // Every comma-separated token is added as is, including empty tokens from
-                        // doubled commas.
-                        foreach (string token in array2[1].Split(','))
-                        {
-                            thingsToShowInShortInfo.Add(token);
-                        }
+                        // doubled commas. An empty list leaves the value empty.
+                        if (array2.Length > 1)
+                            foreach (string token in array2[1].Split(','))
+                            {
+                                thingsToShowInShortInfo.Add(token);
+                            }
                         break;
                     case "LastShownImage":
                         // "LastShownImage::" with nothing after it is allowed and leaves
@@ -506,10 +509,10 @@ namespace Bildspel
                         bool.TryParse(array2[1], out wasLastShowRandom);
                         break;
                     case "sortedByDateFolderLocationDefault":
-                        sortedByDateFolderLocationDefault = array2[1];
+                        sortedByDateFolderLocationDefault = array2.Length > 1 ? array2[1] : "";
                         break;
                     case "folderToSortPath":
-                        folderToSortPath = array2[1];
+                        folderToSortPath = array2.Length > 1 ? array2[1] : "";
                         break;
                     case "datumformat":
                         datumformat = array2[1];
@@ -545,7 +548,7 @@ namespace Bildspel
 
                         break;
                     case "searchFolder":
-                      searchFolder = array2[1];
+                      searchFolder = array2.Length > 1 ? array2[1] : "";
                         break;
                     case "matchCase":
                         bool.TryParse(array2[1], out matchCase);
@@ -587,7 +590,7 @@ namespace Bildspel
                         bool.TryParse(array2[1], out searchRegBeskrivning);
                         break;
                     case "copyToDefaultPath":
-                        copyToDefaultPath = array2[1];
+                        copyToDefaultPath = array2.Length > 1 ? array2[1] : "";
                         break;
                     case "copyToUseDefaultPath":
                         bool.TryParse(array2[1], out copyToUseDefaultPath);
@@ -1008,8 +1011,8 @@ namespace Bildspel
 
         /// <summary>
         /// Patches the species-list keys in place and appends the missing ones. It works on a List,
-        /// so the missing keys are added directly without a separate copy. WriteConfig does not
-        /// call this, so it has to be called on its own after the species-list settings change.
+        /// so the missing keys are added directly without a separate copy. WriteConfig calls this
+        /// too, so the species-list keys survive an ordinary save.
         /// </summary>
         internal static void WriteArtlistaSettings()
         {
@@ -1152,8 +1155,8 @@ namespace Bildspel
         }
 
         /// <summary>
-        /// Patches the two copy-target keys in place and appends them if missing. WriteConfig does
-        /// not call this either.
+        /// Patches the two copy-target keys in place and appends them if missing. WriteConfig calls
+        /// this as well.
         /// </summary>
         internal static void WriteCopySettings()
         {

@@ -35,7 +35,7 @@ namespace Bildspel
             if (File.Exists(path))
                 startUpImagepath = path;
 
-            if (path.Contains("auto"))
+            if (path == "auto")
             {
                 Init();
                 WindowState = FormWindowState.Minimized;
@@ -58,6 +58,8 @@ namespace Bildspel
                         Init();
                     }
                 }
+                else
+                    Init();
             }
             else
             {
@@ -160,6 +162,7 @@ namespace Bildspel
                     if (!Conf.showDifferentImagesOnDifferentScreens)
                         foreach (Bild s in screensavers.Skip(1))
                             screensavers[0].ShowAlsoOn(s);
+                    ScreenSaverClosed -= Form1_ScreenSaverClosed;
                     ScreenSaverClosed += new EventHandler(Form1_ScreenSaverClosed);
                 }
                 else
@@ -567,13 +570,15 @@ namespace Bildspel
             }
             catch (FileNotFoundException ex)
             {
-                if (ex.FileName.ToLower().Contains("ghreg"))
+                if (ex.FileName?.ToLower().Contains("ghreg") == true)
                 {
                     if (RT.WindowUser.Contains("helperuser"))
                         MessageBox.Show("Du måste ha med dll-filen där du har skrivit halva uppdateringskoden för att uppdatering ska fungera.");
                     else
                         MessageBox.Show("Saknar GHReg.dll för att kunna genomföra uppdateringen. Lägg filen i programmappen och prova igen. Har du tappat bort den så kontakta någon som inte har gjort det.");
                 }
+                else
+                    MessageBox.Show("Uppdatering misslyckades.\n" + ex.Message);
             }
             catch (Exception ex)
             {

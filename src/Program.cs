@@ -74,13 +74,13 @@ namespace Bildspel
                     File.Delete(Application.StartupPath + "\\autoupdate.exe");
                 RT.LogStart(path);
             }
-            else if (path.Contains("auto"))
+            else if (path == "auto")
             {
                 Application.Run(new Form1("auto"));
                 RT.LogStart(path);
             }
 
-            else if(path.Contains("search"))
+            else if(path == "search")
 
                 Application.Run(new Bildspel.HelperForms.FrmSearch2());
 

@@ -69,7 +69,7 @@ namespace Bildspel
                 string arg = startargs.Replace(Application.ExecutablePath, "");
                 if (arg.Contains(AutoUpdate.updateKey))
                     startmsg += "efter uppdatering";
-                else if (arg.Contains("auto"))
+                else if (arg.Trim() == "auto")
                     startmsg += "via autostart";
                 else if (arg.ToLower().Contains("bildspel:"))
                     startmsg += "från Börds";

@@ -70,16 +70,16 @@ namespace Bildspel.Tests
         [Fact]
         public void StartWithAPictureShowsItAndIsLoggedAsSuch()
         {
-            string path = MakeImage(Path.Combine(Dir, "mapp"), "vald.jpg");
-            MakeImage(Path.Combine(Dir, "mapp"), "annan.jpg");
+            string path = MakeImage(Path.Combine(Dir, "automapp"), "vald.jpg");
+            MakeImage(Path.Combine(Dir, "automapp"), "annan.jpg");
             string shown = null;
             EventHandler idle = null;
             idle = (s, e) =>
             {
                 Application.Idle -= idle;
-                Bild b = Application.OpenForms.OfType<Bild>().Single();
-                shown = b.CurrentPath;
-                b.Close();
+                shown = Application.OpenForms.OfType<Bild>().SingleOrDefault()?.CurrentPath;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Close();
             };
             Application.Idle += idle;
 
