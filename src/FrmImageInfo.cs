@@ -129,14 +129,15 @@ namespace Bildspel
                 if (list1[i].Width > widthCol1) widthCol1 = list1[i].Width;
                 if (list2[i].Width > widthCol2) widthCol2 = list2[i].Width;
             }
-            // list1[0] is read here, so an empty list throws. Height assumes every row is as tall
-            // as the first; for example 10 rows of 16 pixels give 170.
-            MinimumSize = new Size(widthCol1 + widthCol2 + 50, list1.Count * list1[0].Height + 10);
+            // Height assumes every row is as tall as the first; for example 10 rows of 16 pixels
+            // give 170. With no rows the panels are empty.
+            int rowHeight = list1.Count > 0 ? list1[0].Height : 0;
+            MinimumSize = new Size(widthCol1 + widthCol2 + 50, list1.Count * rowHeight + 10);
             panel1.Width = widthCol1 + 10;
             panel1.Left = 0;
-            panel1.Height = list1.Count * list1[0].Height + 10;
+            panel1.Height = list1.Count * rowHeight + 10;
             panel2.Width = widthCol2 + 50;
-            panel2.Height = list1.Count * list1[0].Height + 10;
+            panel2.Height = list1.Count * rowHeight + 10;
             // Window width is 20 pixels wider than the two columns together, while MinimumSize
             // adds 50, so the minimum size decides.
             this.Width = widthCol1 + widthCol2 + 20;
@@ -245,7 +246,7 @@ namespace Bildspel
         {
             GetExtendedFileProperties(filepath);
             List<string[]> list = new List<string[]>();
-            var image = Image.FromFile(filepath);
+            Image.FromFile(filepath).Dispose();
 
             foreach (var item in props)
             {

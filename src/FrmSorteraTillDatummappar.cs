@@ -31,6 +31,11 @@ namespace Bildspel
         private CheckBox cbFiltyper;
         private Label lblError;
         private TextBox lbFiltyper;
+        /// <summary>
+        /// Set when a file could not be sorted, so the source folder is kept, and when the user then
+        /// chose to stop sorting.
+        /// </summary>
+        private bool sortFailed, stopSorting;
 
         public FrmSorteraTillDatummappar()
         {
@@ -153,6 +158,7 @@ namespace Bildspel
                 Conf.datumformat = "YYYY-MM-DD";
 
             Conf.deleteSortedFolder = cbDeleteOld.Checked;
+            Conf.sortSubfolders = cbSortSubfolders.Checked;
             Conf.copyInsteadOfMove = cbCopyInsteadOfReplace.Checked;
             Conf.sortByFotodatum = cbUseFotodatum.Checked;
             Conf.sortOnlySpecifiedFiletypes = cbFiltyper.Checked;
@@ -167,15 +173,18 @@ namespace Bildspel
             if (!CheckPaths()) return;
 
             Cursor.Current = Cursors.WaitCursor;
+            sortFailed = stopSorting = false;
             Sort(tbToSort.Text);
 
-            // The source folder is removed only when every file type was handled. With a filter
-            // on, files left behind must not be deleted along with it.
-            if (cbDeleteOld.Checked && !cbFiltyper.Checked) // om man har filttyper på skall inte alla mappar tas bort, t.ex. undermappar
+            // The source folder is removed only when every file type was handled and every file was
+            // sorted. With a filter on, or after an error, files left behind must not be deleted
+            // along with it.
+            if (cbDeleteOld.Checked && !cbFiltyper.Checked && !sortFailed) // om man har filttyper på skall inte alla mappar tas bort, t.ex. undermappar
                 WinInteractions.DeleteDirectory(tbToSort.Text);
             Cursor.Current = Cursors.Default;
 
-            MessageBox.Show("Klart!");
+            if (!stopSorting)
+                MessageBox.Show("Klart!");
         }
 
         /// <summary>
@@ -189,7 +198,7 @@ namespace Bildspel
             string path;
             DateTime? fotodatum;
 
-
+            if (stopSorting) return;
             if (cbSortSubfolders.Checked)
             {
                 string[] dirs = Directory.GetDirectories(directory);
@@ -260,9 +269,13 @@ namespace Bildspel
             }
             catch (Exception ex)
             {
+                sortFailed = true;
                 RT.Log("Fel vid sortering av mapp: " + directory + "\n" + ex.Message);
                 if (MessageBox.Show("Fel vid sortering av mapp: " + directory + "\n" + ex.Message + "\n\nFortsätt sortera eventuella kvarvarande mappar?", "Fel", MessageBoxButtons.YesNo) == DialogResult.No)
+                {
+                    stopSorting = true;
                     Close();
+                }
             }
         }
 
@@ -289,14 +302,15 @@ namespace Bildspel
 
         /// <summary>
         /// With no filter every file passes. Otherwise a file passes when its extension, without
-        /// the dot and lower-cased, appears as text inside any line of the list.
+        /// the dot and lower-cased, appears as text inside any line of the list. A file without an
+        /// extension does not pass.
         /// </summary>
         private bool CheckExtension(string file)
         {
             if (!cbFiltyper.Checked) return true;   // alla filtyper är ok om sortera endast dessa filtyper inte är ikryssat
 
             for (int i = 0; i < lbFiltyper.Lines.Length; i++)
-                if (lbFiltyper.Lines[i].ToLower().Contains(Path.GetExtension(file).Replace(".", "").ToLower()))
+                if (Path.GetExtension(file) != "" && lbFiltyper.Lines[i].ToLower().Contains(Path.GetExtension(file).Replace(".", "").ToLower()))
                     return true;
 
             return false;

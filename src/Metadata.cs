@@ -135,16 +135,15 @@ namespace Bildspel
                 ushort val2 = 0;
                 while (val < prop.Len)
                 {
-                    // Only even offsets add a number to the result, so one byte is printed per
-                    // 2-byte value. Odd offsets change val2 only, and it is overwritten before its
-                    // next use.
+                    // Only even offsets add a number to the result, one per 2-byte value. Odd
+                    // offsets change val2 only, and it is overwritten before its next use.
                     if (val % 2 != 0)
                     {
                         val2 *= 255; val2 += val;
                     }
                     else
                     {
-                        val2 = prop.Value[val];
+                        val2 = BitConverter.ToUInt16(prop.Value, val);
                         res += val2.ToString() + " ";
                     }
                     val++;
@@ -155,17 +154,17 @@ namespace Bildspel
             else if (prop.Type == 4)
             {
                 string res = ""; ushort val = 0;
-                ushort val2 = 0;
+                uint val2 = 0;
                 while (val < prop.Len)
                 {
-                    // Same pattern with a step of 4, so one byte is printed per 4-byte value.
+                    // Same pattern with a step of 4, one number per 4-byte value.
                     if (val % 4 != 0)
                     {
                         val2 *= 255; val2 += val;
                     }
                     else
                     {
-                        val2 = prop.Value[val];
+                        val2 = BitConverter.ToUInt32(prop.Value, val);
                         res += val2.ToString() + " ";
                     }
                     val++;
@@ -195,18 +194,18 @@ namespace Bildspel
                 {
                     ulong t1 = 0;
                     ulong t2 = 0;
-                    // Walks from the last byte down. Bytes above Len/2 go into t1 and the rest
-                    // into t2, using a multiplier of 255 per byte.
+                    // Walks from the last byte down. Bytes below Len/2 (the numerator) go into t1
+                    // and the rest (the denominator) into t2, using a multiplier of 256 per byte.
                     for (int i = prop.Len - 1; i >= 0; i--)
                     {
-                        if (i > prop.Len / 2)
+                        if (i < prop.Len / 2)
                         {
-                            t1 *= 255;
+                            t1 *= 256;
                             t1 += prop.Value[i];
                         }
                         else
                         {
-                            t2 *= 255;
+                            t2 *= 256;
                             t2 += prop.Value[i];
                         }
                     }
@@ -229,32 +228,17 @@ namespace Bildspel
 
                 for (int i = 0; i < prop.Len; i++)
                 {
-                    t1 *= 255;
+                    t1 *= 256;
                     t1 += prop.Value[i];
                 }
                 return t1.ToString();
             }
+            else if (prop.Type == 9)
+                return BitConverter.ToInt32(prop.Value, 0).ToString();
+            else if (prop.Type == 10)
+                return ((double)BitConverter.ToInt32(prop.Value, 0) / BitConverter.ToInt32(prop.Value, 4)).ToString();
             else if (prop.Type == 12)
-            {
-                long t1 = 0;
-                long t2 = 0;
-                // For type 12 the halves are the other way round: bytes below Len/2 go into t1 and
-                // the rest into t2.
-                for (int i = prop.Len - 1; i >= 0; i--)
-                {
-                    if (i < prop.Len / 2)
-                    {
-                        t1 *= 255;
-                        t1 += prop.Value[i];
-                    }
-                    else
-                    {
-                        t2 *= 255;
-                        t2 += prop.Value[i];
-                    }
-                }
-                return ((double)((double)t1 / (double)t2)).ToString();
-            }
+                return BitConverter.ToDouble(prop.Value, 0).ToString();
             else
                 return "0";
         }

@@ -39,7 +39,7 @@ namespace Bildspel.HelperForms
             else
             {
                 if (copyingInfo)
-                    tbNewFile.Text = System.IO.Path.GetDirectoryName(oldFile);
+                    tbNewFile.Text = System.IO.Path.GetDirectoryName(oldFile) + @"\";
                 else
                     tbNewFile.Text = oldFile;
             }
@@ -158,6 +158,7 @@ namespace Bildspel.HelperForms
                 tieInfoToFilename = false;
             }
 
+            f.Dispose();
             return result;
         }
 
@@ -184,9 +185,9 @@ namespace Bildspel.HelperForms
             else
             {
                 // A name with no dot gets the source file's extension, e.g. "C:\Bilder\Strand"
-                // from "x.jpg" becomes "C:\Bilder\Strand.jpg". Any dot, even in a folder name,
-                // prevents this.
-                if (!tbNewFile.Text.Contains('.'))
+                // from "x.jpg" becomes "C:\Bilder\Strand.jpg". A dot in a folder name does not
+                // count.
+                if (!tbNewFile.Text.Split('\\', '/').Last().Contains('.'))
                 {
                     tbNewFile.Text += System.IO.Path.GetExtension(oldFile);
                 }
@@ -205,7 +206,7 @@ namespace Bildspel.HelperForms
         {
             string filename = tbNewFile.Text;
 
-            if (!filename.Contains("."))
+            if (!filename.Split('\\', '/').Last().Contains("."))
                 filename += System.IO.Path.GetExtension(oldFile);
 
             var rect = ClientRectangle;
@@ -359,14 +360,14 @@ namespace Bildspel.HelperForms
             if (cbDefaultPath.Checked)
                 tbNewFile.Text = Conf.copyToDefaultPath;
             else
-                tbNewFile.Text = System.IO.Path.GetDirectoryName(oldFile);
+                tbNewFile.Text = System.IO.Path.GetDirectoryName(oldFile) + @"\";
         }
 
         private void btnCopyExistingInfo_Click(object sender, EventArgs e)
         {
             string filename = tbNewFile.Text;
 
-            if (!filename.Contains("."))
+            if (!filename.Split('\\', '/').Last().Contains("."))
                 filename += System.IO.Path.GetExtension(oldFile);
 
             var rect = ClientRectangle;

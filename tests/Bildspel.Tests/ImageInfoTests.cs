@@ -32,7 +32,7 @@ namespace Bildspel.Tests
             Assert.Equal("", WinInteractions.GetFotodatum(Path.Combine(Dir, "b.jpg")));
         }
 
-        private void Sort(string from, string to, string format, bool fotodatum, string filtyper = null)
+        private void Sort(string from, string to, string format, bool fotodatum, string filtyper = null, bool deleteOld = false, int dialogs = 1)
         {
             using (var f = new FrmSorteraTillDatummappar(10, 10))
             {
@@ -43,7 +43,8 @@ namespace Bildspel.Tests
                 Find<CheckBox>(f, "cbUseFotodatum").Checked = fotodatum;
                 Find<CheckBox>(f, "cbFiltyper").Checked = filtyper != null;
                 Find<TextBox>(f, "lbFiltyper").Text = filtyper ?? "";
-                AnswerDialogs(d => d.Close());
+                Find<CheckBox>(f, "cbDeleteOld").Checked = deleteOld;
+                AnswerDialogs(Enumerable.Repeat<Action<Form>>(d => d.Close(), dialogs).ToArray());
                 Find<Button>(f, "btnSave").PerformClick();
             }
         }
@@ -62,6 +63,13 @@ namespace Bildspel.Tests
             Assert.True(File.Exists(Path.Combine(to, "2024-05-03", "IMG_1.jpg")));
             Assert.True(File.Exists(Path.Combine(to, "2023-01-02", "IMG_2.jpg")));
             Assert.Empty(Directory.GetFiles(from));
+
+            // A file whose date folder can't be made stays, and so does its folder.
+            string stays = MakeImage(from, "IMG_3.jpg");
+            File.SetLastWriteTime(stays, new DateTime(2022, 2, 2, 12, 0, 0));
+            File.WriteAllText(Path.Combine(to, "2022-02-02"), "");
+            Sort(from, to, "rbYYYY_MM_DD", false, deleteOld: true, dialogs: 2);
+            Assert.True(File.Exists(stays));
         }
 
         [Fact]
