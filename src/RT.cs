@@ -156,8 +156,8 @@ namespace Bildspel
 
             // Returning the same directory again skips the disk walk. Changes to
             // Conf.showFromSubFolders or to the files are not seen until another directory is
-            // searched.
-            if (directory == lastSearchedDirectory)
+            // searched. A recursive call always walks its folder.
+            if (firstCall && directory == lastSearchedDirectory)
             {
                 // ToList hands back a copy, so callers can change their list without touching the
                 // cache.
@@ -250,36 +250,38 @@ namespace Bildspel
                     {
                         string dir = Path.GetDirectoryName(apath).Replace('/', '\\');
                         bool match = dir.Contains("\\" + idDate.Year.ToString());
-                        if (dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6) == "\\")
+                        if (dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).StartsWith("\\"))
                         {
                             match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Month.ToString());
+                            bool yearAndMonth = match;
                             match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Day.ToString());
                             if (!match)
                             {
-                                // Because match is already false at this point, the checks for the
-                                // next and previous day can never make it true. They only move
-                                // idDate, the date stored for the sorted-out image.
+                                // With the year and month found, the next and previous day are
+                                // tried too. idDate keeps the date last tried, which is stored for
+                                // the sorted-out image.
                                 idDate = idDate.AddDays(1);
-                                match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Day.ToString());
+                                match = yearAndMonth && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Day.ToString());
                                 if (!match)
                                 {
                                     idDate = idDate.AddDays(-2);
-                                    match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Day.ToString());
+                                    match = yearAndMonth && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 6).Contains(idDate.Day.ToString());
                                 }
                             }
                         }
                         else
                         {
                             match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Month.ToString());
+                            bool yearAndMonth = match;
                             match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Day.ToString());
                             if (!match)
                             {
                                 idDate = idDate.AddDays(1);
-                                match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Day.ToString());
+                                match = yearAndMonth && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Day.ToString());
                                 if (!match)
                                 {
                                     idDate = idDate.AddDays(-2);
-                                    match = match && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Day.ToString());
+                                    match = yearAndMonth && dir.Substring(dir.IndexOf("\\" + idDate.Year.ToString()) + 5).Contains(idDate.Day.ToString());
                                 }
                             }
                         }

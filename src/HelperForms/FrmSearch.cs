@@ -38,6 +38,7 @@ namespace Bildspel.HelperForms
 			// only slightly.
 			this.MinimumSize = new System.Drawing.Size( this.Width, this.Height - 50 );
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler( FrmSearch_KeyDown );
+			this.KeyPreview = true;
 
 			// Only direct children get the handler; controls inside the group boxes rely on the
 			// form's own KeyDown.
@@ -84,6 +85,12 @@ namespace Bildspel.HelperForms
 			// An empty query leaves the previous results and cursor untouched.
 			if ( tbSearch.Text == "" ) return;
 
+			if ( tbSearchFolder.Text == "" || !System.IO.Directory.Exists( tbSearchFolder.Text ) )
+			{
+				System.Windows.Forms.MessageBox.Show( "Välj en mapp att söka i." );
+				return;
+			}
+
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
 			Folders.Clear();
@@ -100,7 +107,7 @@ namespace Bildspel.HelperForms
 
 			if ( !cbDoNotShowPath.Checked ) CheckForSearchResults( tbSearchFolder.Text ); else CheckForFolderResults( tbSearchFolder.Text );
 
-			CheckForSearchResults( tbSearchFolder.Text );
+			if ( cbDoNotShowPath.Checked ) CheckForSearchResults( tbSearchFolder.Text );
 
 			_files = Files;
 
@@ -194,7 +201,7 @@ namespace Bildspel.HelperForms
 				if ( !extensionOk ) ALLFILES.RemoveAt( i );
 			}
 
-			Files.AddRange( ALLFILES );
+			Files.AddRange( ALLFILES.Except( Files ).ToList() );
 		}
 
 		/// <summary>
@@ -259,7 +266,7 @@ namespace Bildspel.HelperForms
 							// Exclude results containing underscore at the beginning if user so wishes (to exclude "archive" etc. folders).
 							if ( cbIgnoreResultsWithUnderscore.Checked && folderName.StartsWith( "_" ) ) continue;
 
-							if ( Folders.Contains( folderName ) ) continue;
+							if ( Folders.Contains( folders[dirCounter] ) ) continue;
 
 							// Each '+' phrase must appear in the path relative to the search root;
 							// one missing phrase ends this folder's search without adding it.
@@ -526,12 +533,12 @@ namespace Bildspel.HelperForms
 
 				if ( showArtlista )
 				{
-					// Picks every folder whose path ends with the selected name, so all same-named
-					// folders feed one slideshow.
-					List<string> tempFolders = Folders.Where( x => x.EndsWith( sel ) ).ToList();
+					// Picks every folder with the selected name, so all same-named folders feed one
+					// slideshow.
+					List<string> tempFolders = Folders.Where( x => x.Substring( x.LastIndexOf( "\\" ) + 1 ) == sel ).ToList();
 					Files.Clear();
 					GetAllFiles( tempFolders );
-					StartaBildspel( Files );
+					if ( Files.Count > 0 ) StartaBildspel( Files );
 				}
 				else if ( System.IO.Directory.Exists( sel ) )
 				{

@@ -72,18 +72,16 @@ namespace Bildspel.HelperForms {
 
         /// <summary>
         /// Position has to be set to Manual before SetDesktopLocation, or the form start position
-        /// overrides the given coordinates. Only this path hooks FormClosing, which stops a running
-        /// search thread.
+        /// overrides the given coordinates.
         /// </summary>
         private void Init(int x, int y) {
             StartPosition = FormStartPosition.Manual;
             SetDesktopLocation(x, y);
-            FormClosing += new FormClosingEventHandler(FrmSearch2_FormClosing);
             Init();
         }
 
         private void FrmSearch2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
-            if (searchthread != null && searchthread.ThreadState == System.Threading.ThreadState.Running) searchthread.Abort();
+            if (searchthread != null && searchthread.IsAlive) searchthread.Abort();
         }
 
         /// <summary>
@@ -93,6 +91,8 @@ namespace Bildspel.HelperForms {
         /// </summary>
         private void Init() {
             InitializeComponent();
+            // Stops a running search thread, whichever constructor opened the window.
+            FormClosing += new FormClosingEventHandler(FrmSearch2_FormClosing);
             this.KeyUp += new KeyEventHandler(FrmSearch_KeyUp);
             btnStartaBildspel.Enabled = false;
             // The minimum height is 50 pixels less than the designed size, so the window can
@@ -206,7 +206,6 @@ namespace Bildspel.HelperForms {
         /// through Invoke.
         /// </summary>
         private void DoSearch() {
-            GetSearchFrases();
             CheckForSearchResults(tbSearchFolder.Text);
             // This is the same list instance as Files, not a copy.
             _files = Files;
@@ -233,6 +232,10 @@ namespace Bildspel.HelperForms {
         private void Search() {
             showArtlista = false;
             if (tbSearch.Text == "") return;
+            if (tbSearchFolder.Text == "" || !Directory.Exists(tbSearchFolder.Text)) {
+                MessageBox.Show("Välj en mapp att söka i.");
+                return;
+            }
             Folders.Clear();
             Files.Clear();
             lbResults.Items.Clear();
@@ -249,6 +252,8 @@ namespace Bildspel.HelperForms {
             btnShowArtlista.Enabled = false;
             btnShowMissingSpecies.Enabled = false;
             btnStartaBildspel.Enabled = false;
+            // The phrases are read on the UI thread, which also lowercases the search box.
+            GetSearchFrases();
             searchthread = new Thread(new ThreadStart(DoSearch));
             searchthread.Start();
         }
@@ -301,7 +306,8 @@ namespace Bildspel.HelperForms {
         /// <summary>
         /// Collects files recursively and keeps only those whose extension matches Conf.imageTypes,
         /// ignoring case. For example, "IMG_1.JPG" is kept when ".jpg" is listed. The loop walks
-        /// backward so RemoveAt does not shift unchecked items.
+        /// backward so RemoveAt does not shift unchecked items. Files already listed are not added
+        /// again.
         /// </summary>
         private void GetAllFiles(List<string> folders) {
             if (folders == null) return;
@@ -315,7 +321,7 @@ namespace Bildspel.HelperForms {
                     }
                 if (!add) files.RemoveAt(i);
             }
-            Files.AddRange(files);
+            Files.AddRange(files.Except(Files).ToList());
         }
 
         /// <summary>
@@ -666,6 +672,8 @@ namespace Bildspel.HelperForms {
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
+            selectedTaxar.Clear();
+            foreach (var t in lbTaxar.SelectedItems) selectedTaxar.Add(t.ToString());
             if (cbUseFolderNames.Checked) GetFolderBasedArtlista();
             if (cbUseFileNames.Checked) GetFileBasedArtlista();
             List<Artinstans> missingArter = new List<Artinstans>();
@@ -800,7 +808,7 @@ namespace Bildspel.HelperForms {
             string sel = lbResults.SelectedItem.ToString();
             if (showArtlista) {
                 Files.Clear();
-                var selected = Arter.Where(a => a.Key == sel);
+                var selected = Arter.Where(a => a.Key.ToLower() == sel.ToLower());
                 foreach (var s in selected) {
                     foreach (Artinstans a in s) Files.Add(a.Path);
                 }
@@ -830,12 +838,13 @@ namespace Bildspel.HelperForms {
         }
 
         /// <summary>
-        /// Search only starts the thread and returns. The slideshow and close options below run
-        /// right away, before the results exist.
+        /// Search only starts the thread and returns. The slideshow and close options below wait
+        /// for it, handling messages meanwhile, since the results come back through Invoke.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e) {
             Search();
             btnStartaBildspel.Enabled = true;
+            while ((cbShowImages.Checked || cbCloseThisAfterSearch.Checked) && searchthread != null && !searchthread.Join(20)) Application.DoEvents();
             if (cbShowImages.Checked) StartaBildspel("", "");
             if (cbCloseThisAfterSearch.Checked) Close();
         }

@@ -146,7 +146,7 @@ namespace Bildspel.Taxonomi
                 {
                     for (int i = 0; i < kv.Value.Count; i++)
                     {
-                        if (filename.Trim().ToLower().Contains(kv.Value[i].VetenskapligtNamn.ToLower()))
+                        if (kv.Value[i].VetenskapligtNamn != "" && filename.Trim().ToLower().Contains(kv.Value[i].VetenskapligtNamn.ToLower()))
                         {
                             vetNamn = kv.Value[i].VetenskapligtNamn;
                             taxonId = kv.Value[i].TaxonId;
@@ -180,9 +180,9 @@ namespace Bildspel.Taxonomi
             {
                 for (int i = 0; i < kv.Value.Count; i++)
                 {
-                    // An empty scientific name is contained in every string, so an entry with that
-                    // field empty matches anything.
-                    if (filename.Trim().ToLower().Contains(kv.Value[i].VetenskapligtNamn.ToLower()))
+                    // An empty name is contained in every string, so an entry with that field
+                    // empty is passed over.
+                    if (kv.Value[i].VetenskapligtNamn != "" && filename.Trim().ToLower().Contains(kv.Value[i].VetenskapligtNamn.ToLower()))
                     {
                         vetNamn = kv.Value[i].VetenskapligtNamn;
                         taxonId = kv.Value[i].TaxonId;

@@ -32,11 +32,9 @@ namespace Bildspel.Taxonomi
         private string CreateFilename()
         {
             string filename = SvensktNamn;
-            if (SvensktNamn != "")
+            if (SvensktNamn != "" && VetenskapligtNamn != "")
                 filename += " - ";
             filename += VetenskapligtNamn;
-            // Tests the joined name, so a Swedish name with no scientific name ends in " -  - "
-            // before the id.
             if (filename != "")
                 filename += " - ";
             filename += TaxonId + ".txt";
@@ -79,20 +77,21 @@ namespace Bildspel.Taxonomi
                 {
                     continue;
                 }
-                // Anything from the first "//" onward is cut before parsing, so a value or URL
-                // containing "//" is truncated and is not kept on the next write.
+                // A line that begins with "//" is a comment and is emptied before parsing. A value
+                // or URL containing "//" further on is kept.
                 string[] lines = File.ReadAllLines(file).ToArray();
                 for (int a = 0; a < lines.Length; a++)
-                    if (lines[a].Contains("//"))
+                    if (lines[a].TrimStart().StartsWith("//"))
                         lines[a] = lines[a].Remove(lines[a].IndexOf("//"));
 
                 Artinfo artinfo = new Artinfo
                 {
                     filepath = file
                 };
-                // A field is read only from the line right after its header, so multi-line text
-                // keeps just its first line. Headers match case-insensitively and in any order; an
+                // A field is read from the line right after its header; the multi-line fields run
+                // on to the next header. Headers match case-insensitively and in any order; an
                 // empty or missing value leaves the field at "".
+                Func<int, string> text = i => string.Join(Environment.NewLine, lines.Skip(i + 1).TakeWhile(l => !l.StartsWith("[")));
                 for (int i = 0; i < lines.Length - 1; i++)
                 {
                     if (lines[i].ToLower().StartsWith("[svenskt namn]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
@@ -123,27 +122,27 @@ namespace Bildspel.Taxonomi
                     }
                     else if (lines[i].ToLower().StartsWith("[habitat]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
                     {
-                        artinfo.Habitat = lines[i + 1];
+                        artinfo.Habitat = text(i);
                         i++;
                     }
                     else if (lines[i].ToLower().StartsWith("[utseende]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
                     {
-                        artinfo.Utseende = lines[i + 1];
+                        artinfo.Utseende = text(i);
                         i++;
                     }                    
                     else if (lines[i].ToLower().StartsWith("[liv]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
                     {
-                        artinfo.Liv = lines[i + 1];
+                        artinfo.Liv = text(i);
                         i++;
                     }
                     else if (lines[i].ToLower().StartsWith("[förväxling]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
                     {
-                        artinfo.Forvaxling = lines[i + 1];
+                        artinfo.Forvaxling = text(i);
                         i++;
                     }
                     else if (lines[i].ToLower().StartsWith("[fritext]") && !lines[i + 1].StartsWith("[") && lines[i + 1].Trim() != "")
                     {
-                        artinfo.Fritext = lines[i + 1];
+                        artinfo.Fritext = text(i);
                         i++;
                     }
                 }

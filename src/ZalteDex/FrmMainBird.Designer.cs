@@ -30,7 +30,6 @@ namespace Bildspel.ZalteDex
         private void Init()
         {
             int i = 0;
-            int j = -1;
             categories = categories.OrderBy(x => x.ID).ToList();
             while (i < categories.Count)
             {
@@ -38,9 +37,10 @@ namespace Bildspel.ZalteDex
                     tvSpecies.Nodes.Add(categories[i].GetTreeNode());
                 else
                 {
-                    j = tvSpecies.Nodes.IndexOfKey("c" + categories[i].Over);
-                    if (j >= 0)
-                        tvSpecies.Nodes[j].Nodes.Add(categories[i].GetTreeNode());
+                    // The parent is looked for at every depth, as categories nest.
+                    System.Windows.Forms.TreeNode[] over = tvSpecies.Nodes.Find("c" + categories[i].Over, true);
+                    if (over.Length > 0)
+                        over[0].Nodes.Add(categories[i].GetTreeNode());
                 }
                 i++;
             }

@@ -44,6 +44,11 @@ namespace Bildspel.Tests
 
             Assert.Equal(list[5], Conf.lastShownImage);
             Assert.Contains("LastShownImage::" + list[5], File.ReadAllLines(ConfigPath));
+
+            // A folder shown before its parent is still part of the parent's show.
+            string sub = MakeImage(Path.Combine(Dir, "under"), "under.jpg");
+            Bild.CreateBild(Path.GetDirectoryName(sub));
+            Assert.Contains(sub, Bild.CreateBild(Dir).Images);
         }
 
         [Fact]

@@ -23,6 +23,10 @@ namespace Bildspel.Tests
             MakeImage(Path.Combine(root, "Resa"), "Skata, Eskilstuna.jpg");
             MakeImage(Path.Combine(root, "2024-05-03"), "IMG_7.jpg");
             WinInteractions.SetBilddata("IMG_7.jpg", "2024-05-03 14:22:10", "Skata", "Torshälla", new string[0]);
+            MakeImage(Path.Combine(root, "2024-05-03"), "IMG_8.jpg");
+            WinInteractions.SetBilddata("IMG_8.jpg", "2024-05-04 10:00:00", "Skata", "", new string[0]);
+            MakeImage(Path.Combine(root, "2023"), "IMG_9.jpg");
+            WinInteractions.SetBilddata("IMG_9.jpg", "2023-06-01 10:00:00", "Skata", "", new string[0]);
             RT.ExecutablePath = Path.Combine(Dir, "Bildspel.exe");
             Directory.CreateDirectory(Path.Combine(Dir, "Taxa"));
             File.WriteAllText(Path.Combine(Dir, "Taxa", "Taxar.csv"), "faglar.csv;Fåglar\n");
@@ -67,6 +71,7 @@ namespace Bildspel.Tests
             Assert.Contains(Path.Combine(root, "2021-05-03 - blåmes"), found);
             Assert.Contains(Path.Combine(root, "Resa", "Skata, Eskilstuna.jpg"), found);
             Assert.Contains(Path.Combine(root, "2024-05-03", "IMG_7.jpg"), found);
+            Assert.Contains(Path.Combine(root, "2024-05-03", "IMG_8.jpg"), found);
 
             search.Text = "blåmes;+2021";
             found = Results(f, "btnSearch");
@@ -92,6 +97,7 @@ namespace Bildspel.Tests
 
             ListBox taxar = Find<ListBox>(f, "lbTaxar");
             taxar.SetSelected(taxar.Items.IndexOf("Fåglar"), true);
+            Find<CheckBox>(f, "cbBaraTaxa").Checked = true;
             Assert.Equal(new[] { "Kungsörn" }, Results(f, "btnShowMissingSpecies"));
 
             Results(f, "btnShowArtlista");
@@ -102,12 +108,14 @@ namespace Bildspel.Tests
             FrmArtinfo note = Application.OpenForms.OfType<FrmArtinfo>().Single();
             Assert.Equal("Pica pica", Find<TextBox>(note, "tbVetenskapligtNamn").Text);
             Find<TextBox>(note, "tbHabitat").Text = "Odlingslandskap";
+            Find<TextBox>(note, "tbFritext").Text = "Ses året om" + Environment.NewLine + "https://artfakta.se";
             note.Show();
             Find<Button>(note, "btnSave").PerformClick();
 
             Artinfo.Arter.Clear();
             Artinfo.LasInArtinfo();
             Assert.Equal("Odlingslandskap", Artinfo.Arter.Single(a => a.SvensktNamn == "Skata").Habitat);
+            Assert.Equal("Ses året om" + Environment.NewLine + "https://artfakta.se", Artinfo.Arter.Single(a => a.SvensktNamn == "Skata").Fritext);
         }
     }
 }
