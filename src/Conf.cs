@@ -322,7 +322,7 @@ namespace Bildspel
         /// Parses config.txt line by line. Lines are split on any mix of \r\n, \n and \r, and each
         /// line is split on "::" with empty parts removed. So "Key::" gives a one-element array,
         /// and a value that itself contains "::" keeps only the text before it. Cases that read
-        /// array2[1] without a length check need a non-empty value on that line. Unknown keys are
+        /// keyValue[1] without a length check need a non-empty value on that line. Unknown keys are
         /// ignored. For a repeated scalar key the last line wins, while a repeated list key adds
         /// its items again.
         /// </summary>
@@ -337,22 +337,22 @@ namespace Bildspel
             string text = File.ReadAllText(configPath);
             // RemoveEmptyEntries drops blank lines, so the files written with \n by WriteConfig
             // and with CRLF by WriteAllLines both parse the same way.
-            string[] array = text.Split(new[] {"\r\n", "\n", "\r"}, StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < array.Length; i++)
+            string[] lines = text.Split(new[] {"\r\n", "\n", "\r"}, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < lines.Length; i++)
             {
-                string[] array2 = array[i].Split(new[] {"::"}, StringSplitOptions.RemoveEmptyEntries);
-                switch (array2[0])
+                string[] keyValue = lines[i].Split(new[] {"::"}, StringSplitOptions.RemoveEmptyEntries);
+                switch (keyValue[0])
                 {
                     case "IntervalChangeSize":
                         // A zero counts as invalid here and falls back to the default, just like
                         // unparsable text.
-                        if (!int.TryParse(array2[1], out intervalChangeSize) || intervalChangeSize == 0)
+                        if (!int.TryParse(keyValue[1], out intervalChangeSize) || intervalChangeSize == 0)
                             intervalChangeSize = defaultChangeSize;
                         break;
                     case "Interval":
                         // Zero is rejected the same way, so the stored interval is never 0 after a
                         // read.
-                        if (!int.TryParse(array2[1], out interval) || interval == 0)
+                        if (!int.TryParse(keyValue[1], out interval) || interval == 0)
                             interval = defaultInterval;
                         break;
                     case "Directory":
@@ -360,14 +360,14 @@ namespace Bildspel
                         // comes back here as a one-element array. In that case the default folder
                         // is used if it exists, otherwise the user's Pictures folder.
                         // startupDirectory is left untouched on this path.
-                        if (array2.Length == 1)
+                        if (keyValue.Length == 1)
                         {
                             if (Directory.Exists(defaultDirectory)) directory = defaultDirectory;
                             else directory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
                         }
                         else
                         {
-                            directory = array2[1];
+                            directory = keyValue[1];
                             if (directory == "")
                             {
                                 if (Directory.Exists(defaultDirectory)) directory = defaultDirectory;
@@ -383,9 +383,9 @@ namespace Bildspel
                     case "ImageTypes":
                         // A single type such as ".jpg" is a list of one. The null check in Init
                         // does not refill an empty list.
-                        if (array2.Length > 1)
+                        if (keyValue.Length > 1)
                         {
-                            foreach (string imageType in array2[1].Split(','))
+                            foreach (string imageType in keyValue[1].Split(','))
                             {
                                 imageTypes.Add(imageType);
                             }
@@ -396,57 +396,57 @@ namespace Bildspel
                         // bool.TryParse and int.TryParse write false or 0 on failure. A malformed
                         // value therefore clears the field rather than keeping the value it had
                         // before.
-                        bool.TryParse(array2[1], out showRandomOrder);
+                        bool.TryParse(keyValue[1], out showRandomOrder);
                         break;
                     case "ShowFromSubFolders":
-                        bool.TryParse(array2[1], out showFromSubFolders);
+                        bool.TryParse(keyValue[1], out showFromSubFolders);
                         break;
                     case "ZoomStepCount":
-                        int.TryParse(array2[1], out zoomStepCount);
+                        int.TryParse(keyValue[1], out zoomStepCount);
                         break;
                     case "MaxZoomPercent":
-                        int.TryParse(array2[1], out maxZoomPercent);
+                        int.TryParse(keyValue[1], out maxZoomPercent);
                         break;
                     case "BeginCarouselAutomatically":
-                        bool.TryParse(array2[1], out beginCarouselAutomatically);
+                        bool.TryParse(keyValue[1], out beginCarouselAutomatically);
                         break;
                     case "PauseWhileOpeningSmthElse":
-                        bool.TryParse(array2[1], out pauseWhileOpeningSmthElse);
+                        bool.TryParse(keyValue[1], out pauseWhileOpeningSmthElse);
                         break;
                     case "AntalPanoreringssteg":
-                        int.TryParse(array2[1], out antalPanoreringssteg);
+                        int.TryParse(keyValue[1], out antalPanoreringssteg);
                         break;
                     case "RememberZoom":
-                        bool.TryParse(array2[1], out rememberZoom);
+                        bool.TryParse(keyValue[1], out rememberZoom);
                         break;
                     case "RememberPanorering":
-                        bool.TryParse(array2[1], out rememberPanorering);
+                        bool.TryParse(keyValue[1], out rememberPanorering);
                         break;
                     case "GetNewImageWhenForwardInHistory":
-                        bool.TryParse(array2[1], out getNewImageWhenForwardInHistory);
+                        bool.TryParse(keyValue[1], out getNewImageWhenForwardInHistory);
                         break;
                     case "GetNewImageWhenForwardInHistory_OnlyRandom":
-                        bool.TryParse(array2[1], out getNewImageWhenForwardInHistory_OnlyRandom);
+                        bool.TryParse(keyValue[1], out getNewImageWhenForwardInHistory_OnlyRandom);
                         break;
                     case "ShowInfoOnBild":
-                        bool.TryParse(array2[1], out showInfoOnBild);
+                        bool.TryParse(keyValue[1], out showInfoOnBild);
                         break;
                     case "Fullscreen":
-                        bool.TryParse(array2[1], out fullscreen);
+                        bool.TryParse(keyValue[1], out fullscreen);
                         break;
                     case "ScreensaverDelay":
                         // Unlike the other integer keys, a failed parse here restores the default
                         // instead of leaving 0. A parsed 0 is kept.
-                        if (!int.TryParse(array2[1], out screensaverDelay)) screensaverDelay = defaultScreensaverDelay;
+                        if (!int.TryParse(keyValue[1], out screensaverDelay)) screensaverDelay = defaultScreensaverDelay;
                         break;
                     case "UseScreensaver":
-                        bool.TryParse(array2[1], out useScreensaver);
+                        bool.TryParse(keyValue[1], out useScreensaver);
                         break;
                     case "ThingsToShowInShortInfo":
                         // Every comma-separated token is added as is, including empty tokens from
                         // doubled commas. An empty list leaves the value empty.
-                        if (array2.Length > 1)
-                            foreach (string token in array2[1].Split(','))
+                        if (keyValue.Length > 1)
+                            foreach (string token in keyValue[1].Split(','))
                             {
                                 thingsToShowInShortInfo.Add(token);
                             }
@@ -454,19 +454,19 @@ namespace Bildspel
                     case "LastShownImage":
                         // "LastShownImage::" with nothing after it is allowed and leaves
                         // lastShownImage unchanged.
-                        if (array2.Length > 1)
-                            lastShownImage = array2[1];
+                        if (keyValue.Length > 1)
+                            lastShownImage = keyValue[1];
                         break;
                     case "CloseForm1OnEscapeBild":
-                        bool.TryParse(array2[1], out closeForm1OnEscapeBild);
+                        bool.TryParse(keyValue[1], out closeForm1OnEscapeBild);
                         break;
                     case "ZoomTowardsMouse":
-                        bool.TryParse(array2[1], out zoomTowardsMouse);
+                        bool.TryParse(keyValue[1], out zoomTowardsMouse);
                         break;
                     case "Form1StartCoordinates":
-                        if (!string.IsNullOrEmpty(array2[1]) && array2[1].Contains(","))
+                        if (!string.IsNullOrEmpty(keyValue[1]) && keyValue[1].Contains(","))
                         {
-                            string[] coordtoken = array2[1].Split(',');
+                            string[] coordtoken = keyValue[1].Split(',');
                             // Both parts must be integers and there must be exactly two. The
                             // assignment goes through the form1StartCoordinates setter, so a point
                             // that is not on any current screen is dropped there.
@@ -475,72 +475,72 @@ namespace Bildspel
                         }
                         break;
                     case "ShowForm1InTaskbar":
-                        bool.TryParse(array2[1], out showForm1InTaskbar);
+                        bool.TryParse(keyValue[1], out showForm1InTaskbar);
                         break;
                     case "ShowForm1InSystemTray":
-                        bool.TryParse(array2[1], out showForm1InSystemTray);
+                        bool.TryParse(keyValue[1], out showForm1InSystemTray);
                         break;
                     case "screensaverOnAllScreens":
-                        bool.TryParse(array2[1], out screensaverOnAllScreens);
+                        bool.TryParse(keyValue[1], out screensaverOnAllScreens);
                         break;
                     case "keepScreenActive":
-                        bool.TryParse(array2[1], out keepScreenActive);
+                        bool.TryParse(keyValue[1], out keepScreenActive);
                         break;
                     case "autostartaMimimerat":
-                        bool.TryParse(array2[1], out autostartaMimimerat);
+                        bool.TryParse(keyValue[1], out autostartaMimimerat);
                         break;
                     case "showDifferentImagesOnDifferentScreens":
-                        bool.TryParse(array2[1], out showDifferentImagesOnDifferentScreens);
+                        bool.TryParse(keyValue[1], out showDifferentImagesOnDifferentScreens);
                         break;
                     case "neverCloseForm1OnEscape":
-                        bool.TryParse(array2[1], out neverCloseForm1OnEscape);
+                        bool.TryParse(keyValue[1], out neverCloseForm1OnEscape);
                         break;
                     case "createLogfile":
-                        bool.TryParse(array2[1], out createLogfile);
+                        bool.TryParse(keyValue[1], out createLogfile);
                         break;
                     case "logPath":
                         // Stored as read, with no trimming. WriteConfig trims it when writing.
-                        logPath = array2[1];
+                        logPath = keyValue[1];
                         break;
                     case "showUserInfoOnImage":
-                        bool.TryParse(array2[1], out showUserInfoOnImage);
+                        bool.TryParse(keyValue[1], out showUserInfoOnImage);
                         break;
                     case "wasLastShowRandom":
-                        bool.TryParse(array2[1], out wasLastShowRandom);
+                        bool.TryParse(keyValue[1], out wasLastShowRandom);
                         break;
                     case "sortedByDateFolderLocationDefault":
-                        sortedByDateFolderLocationDefault = array2.Length > 1 ? array2[1] : "";
+                        sortedByDateFolderLocationDefault = keyValue.Length > 1 ? keyValue[1] : "";
                         break;
                     case "folderToSortPath":
-                        folderToSortPath = array2.Length > 1 ? array2[1] : "";
+                        folderToSortPath = keyValue.Length > 1 ? keyValue[1] : "";
                         break;
                     case "datumformat":
-                        datumformat = array2[1];
+                        datumformat = keyValue[1];
                         break;
                     case "sortSubfolders":
-                        bool.TryParse(array2[1], out sortSubfolders);
+                        bool.TryParse(keyValue[1], out sortSubfolders);
                         break;
                     case "checkForAlreadyExistingBildinfo":
-                        bool.TryParse(array2[1], out checkForAlreadyExistingBildinfo);
+                        bool.TryParse(keyValue[1], out checkForAlreadyExistingBildinfo);
                         break;
                     case "deleteSortedFolder":
-                        bool.TryParse(array2[1], out deleteSortedFolder);
+                        bool.TryParse(keyValue[1], out deleteSortedFolder);
                         break;
                     case "sortByFotodatum":
-                        bool.TryParse(array2[1], out sortByFotodatum);
+                        bool.TryParse(keyValue[1], out sortByFotodatum);
                         break;
                     case "copyInsteadOfMove":
-                        bool.TryParse(array2[1], out copyInsteadOfMove);
+                        bool.TryParse(keyValue[1], out copyInsteadOfMove);
                         break;
                     case "sortOnlySpecifiedFiletypes":
-                        bool.TryParse(array2[1], out sortOnlySpecifiedFiletypes);
+                        bool.TryParse(keyValue[1], out sortOnlySpecifiedFiletypes);
                         break;
                     case "sortFiletypes":
                         // The items are appended to the existing sortFiletypes list, which this
                         // method never clears.
-                        if (array2.Length > 1 && (!string.IsNullOrEmpty(array2[1]) || !array2[1].Contains(",")))
+                        if (keyValue.Length > 1 && (!string.IsNullOrEmpty(keyValue[1]) || !keyValue[1].Contains(",")))
                         {
-                            foreach (string ft in array2[1].Split(','))
+                            foreach (string ft in keyValue[1].Split(','))
                             {
                                 sortFiletypes.Add(ft);
                             }
@@ -548,77 +548,77 @@ namespace Bildspel
 
                         break;
                     case "searchFolder":
-                      searchFolder = array2.Length > 1 ? array2[1] : "";
+                      searchFolder = keyValue.Length > 1 ? keyValue[1] : "";
                         break;
                     case "matchCase":
-                        bool.TryParse(array2[1], out matchCase);
+                        bool.TryParse(keyValue[1], out matchCase);
                         break;
                     case "showImagesImmediately":
-                        bool.TryParse(array2[1], out showImagesImmediately);
+                        bool.TryParse(keyValue[1], out showImagesImmediately);
                         break;
                     case "closeSearchWindowWhenDone":
-                        bool.TryParse(array2[1], out closeSearchWindowWhenDone);
+                        bool.TryParse(keyValue[1], out closeSearchWindowWhenDone);
                         break;
                     case "searchFoldernames":
-                        bool.TryParse(array2[1], out searchFoldernames);
+                        bool.TryParse(keyValue[1], out searchFoldernames);
                         break;
                     case "matchOnlyCompleteFoldername":
-                        bool.TryParse(array2[1], out matchOnlyCompleteFoldername);
+                        bool.TryParse(keyValue[1], out matchOnlyCompleteFoldername);
                         break;
                     case "excludeDateOnCompleteFoldername":
-                        bool.TryParse(array2[1], out excludeDateOnCompleteFoldername);
+                        bool.TryParse(keyValue[1], out excludeDateOnCompleteFoldername);
                         break;
                     case "excludeFoldersWithInitialUnderscore":
-                        bool.TryParse(array2[1], out excludeFoldersWithInitialUnderscore);
+                        bool.TryParse(keyValue[1], out excludeFoldersWithInitialUnderscore);
                         break;
                     case "searchFilenames":
-                        bool.TryParse(array2[1], out searchFilenames);
+                        bool.TryParse(keyValue[1], out searchFilenames);
                         break;
                     case "matchOnlyCompleteFilename":
-                        bool.TryParse(array2[1], out matchOnlyCompleteFilename);
+                        bool.TryParse(keyValue[1], out matchOnlyCompleteFilename);
                         break;
                     case "searchRegistry":
-                        bool.TryParse(array2[1], out searchRegistry);
+                        bool.TryParse(keyValue[1], out searchRegistry);
                         break;
                     case "searchRegMotiv":
-                        bool.TryParse(array2[1], out searchRegMotiv);
+                        bool.TryParse(keyValue[1], out searchRegMotiv);
                         break;
                     case "searchRegPlats":
-                        bool.TryParse(array2[1], out searchRegPlats);
+                        bool.TryParse(keyValue[1], out searchRegPlats);
                         break;
                     case "searchRegBeskrivning":
-                        bool.TryParse(array2[1], out searchRegBeskrivning);
+                        bool.TryParse(keyValue[1], out searchRegBeskrivning);
                         break;
                     case "copyToDefaultPath":
-                        copyToDefaultPath = array2.Length > 1 ? array2[1] : "";
+                        copyToDefaultPath = keyValue.Length > 1 ? keyValue[1] : "";
                         break;
                     case "copyToUseDefaultPath":
-                        bool.TryParse(array2[1], out copyToUseDefaultPath);
+                        bool.TryParse(keyValue[1], out copyToUseDefaultPath);
                         break;
                     case "searchIgnoreFoldersWithInitialNumbers":
-                        bool.TryParse(array2[1], out searchIgnoreFoldersWithInitialNumbers);
+                        bool.TryParse(keyValue[1], out searchIgnoreFoldersWithInitialNumbers);
                         break;
                     case "searchHideFolderPath":
-                        bool.TryParse(array2[1], out searchHideFolderPath);
+                        bool.TryParse(keyValue[1], out searchHideFolderPath);
                         break;
                     case "searchHideDuplicateFolderNames":
-                        bool.TryParse(array2[1], out searchHideDuplicateFolderNames);
+                        bool.TryParse(keyValue[1], out searchHideDuplicateFolderNames);
                         break;
                     case "checkForUpdatesOnStart":
-                        bool.TryParse(array2[1], out checkForUpdatesOnStart);
+                        bool.TryParse(keyValue[1], out checkForUpdatesOnStart);
                         break;
                     case "updateServer":
-                        updateServer = array2[1];
+                        updateServer = keyValue[1];
                         break;
                     case "alBaraTaxa":
-                        bool.TryParse(array2[1], out alBaraTaxa);
+                        bool.TryParse(keyValue[1], out alBaraTaxa);
                         break;
                     case "alSelectedTaxar":
                         // With a value present, the items are added to the existing list. Without
                         // one, the list is replaced by a new empty list.
-                        if (array2.Length > 1 && (!string.IsNullOrEmpty(array2[1]) || !array2[1].Contains(",")))
+                        if (keyValue.Length > 1 && (!string.IsNullOrEmpty(keyValue[1]) || !keyValue[1].Contains(",")))
                         {
-                            foreach (string taxon in array2[1].Split(','))
+                            foreach (string taxon in keyValue[1].Split(','))
                             {
                                 alSelectedTaxar.Add(taxon);
                             }
@@ -630,18 +630,18 @@ namespace Bildspel
 
                         break;
                     case "alUseFolder":
-                        bool.TryParse(array2[1], out alUseFolder);
+                        bool.TryParse(keyValue[1], out alUseFolder);
                         break;
                     case "alFolderAllowSpecial":
-                        bool.TryParse(array2[1], out alFolderAllowSpecial);
+                        bool.TryParse(keyValue[1], out alFolderAllowSpecial);
                         break;
                     case "alFolderAllowNumber":
-                        bool.TryParse(array2[1], out alFolderAllowNumber);
+                        bool.TryParse(keyValue[1], out alFolderAllowNumber);
                         break;
                     case "alFolderDisallowedBeginnings":
-                        if (array2.Length > 1 && (!string.IsNullOrEmpty(array2[1]) || !array2[1].Contains(",")))
+                        if (keyValue.Length > 1 && (!string.IsNullOrEmpty(keyValue[1]) || !keyValue[1].Contains(",")))
                         {
-                            foreach (string taxon in array2[1].Split(','))
+                            foreach (string taxon in keyValue[1].Split(','))
                             {
                                 alFolderDisallowedBeginnings.Add(taxon);
                             }
@@ -653,18 +653,18 @@ namespace Bildspel
 
                         break;
                     case "alUseFile":
-                        bool.TryParse(array2[1], out alUseFile);
+                        bool.TryParse(keyValue[1], out alUseFile);
                         break;
                     case "alFileAllowSpecial":
-                        bool.TryParse(array2[1], out alFileAllowSpecial);
+                        bool.TryParse(keyValue[1], out alFileAllowSpecial);
                         break;
                     case "alFileAllowNumber":
-                        bool.TryParse(array2[1], out alFileAllowNumber);
+                        bool.TryParse(keyValue[1], out alFileAllowNumber);
                         break;
                     case "alFileDisallowedBeginnings":
-                        if (array2.Length > 1 && (!string.IsNullOrEmpty(array2[1]) || !array2[1].Contains(",")))
+                        if (keyValue.Length > 1 && (!string.IsNullOrEmpty(keyValue[1]) || !keyValue[1].Contains(",")))
                         {
-                            foreach (string taxon in array2[1].Split(','))
+                            foreach (string taxon in keyValue[1].Split(','))
                             {
                                 alFileDisallowedBeginnings.Add(taxon);
                             }
@@ -703,26 +703,26 @@ namespace Bildspel
         {
             // Trimmed so that stray spaces do not end up in the stored folder path.
             dir = dir.Trim();
-            string quack = File.ReadAllText(configPath);
-            if (!quack.Contains("Directory::"))
+            string text = File.ReadAllText(configPath);
+            if (!text.Contains("Directory::"))
             {
-                quack += "Directory::" + dir;
-                File.WriteAllText(configPath, quack);
+                text += "Directory::" + dir;
+                File.WriteAllText(configPath, text);
             }
             else
             {
-                string[] anka = quack.Split('\n');
-                for (int i = 0; i < anka.Length; i++)
+                string[] txtLines = text.Split('\n');
+                for (int i = 0; i < txtLines.Length; i++)
                 {
-                    if (anka[i].Contains("Directory::"))
+                    if (txtLines[i].Contains("Directory::"))
                     {
-                        anka[i] = "Directory::" + dir;
+                        txtLines[i] = "Directory::" + dir;
                         // Setting i past the end stops the loop after the first match.
-                        i = anka.Length;
+                        i = txtLines.Length;
                     }
                 }
 
-                File.WriteAllLines(configPath, anka);
+                File.WriteAllLines(configPath, txtLines);
             }
         }
         /// <summary>
@@ -730,27 +730,27 @@ namespace Bildspel
         /// </summary>
         internal static void WriteLastImage(string imagepath)
         {
-            string[] anka = File.ReadAllLines(configPath);
+            string[] txtLines = File.ReadAllLines(configPath);
             int i = -1;
-            for (i = 0; i < anka.Length; i++)
+            for (i = 0; i < txtLines.Length; i++)
             {
-                if (anka[i].Contains("LastShownImage::"))
+                if (txtLines[i].Contains("LastShownImage::"))
                 {
-                    anka[i] = "LastShownImage::" + imagepath;
+                    txtLines[i] = "LastShownImage::" + imagepath;
                     // Length+1 marks "found". The loop leaves i equal to Length only when no line
                     // matched, and that case triggers the append below.
-                    i = anka.Length + 1;
+                    i = txtLines.Length + 1;
                 }
             }
 
-            if (i == anka.Length)
+            if (i == txtLines.Length)
             {
-                List<string> li = new List<string>(anka);
+                List<string> li = new List<string>(txtLines);
                 li.Add("LastShownImage::" + imagepath);
-                anka = li.ToArray();
+                txtLines = li.ToArray();
             }
 
-            File.WriteAllLines(configPath, anka);
+            File.WriteAllLines(configPath, txtLines);
         }
         /// <summary>
         /// Patches the date-sorting keys in place and appends the ones that are missing. The loop
@@ -767,9 +767,9 @@ namespace Bildspel
             bool alreadyStoredSourceFolder = false;
             bool alreadyStoredDeleteOldFolder = false;
             bool alreadyStoredCopyInstead = false;
-            bool alreadyStoredSortByDateaken = false;
+            bool alreadyStoredSortByFotodatum = false;
             bool alreadyStoredFiletypeSorting = false;
-            bool alreadyStoredSortois = false;
+            bool alreadyStoredSortFiletypes = false;
             int i;
             for (i = 0; i < txtLines.Length; i++)
             {
@@ -812,7 +812,7 @@ namespace Bildspel
                 if (i < txtLines.Length && txtLines[i].Contains("sortByFotodatum::"))
                 {
                     txtLines[i] = "sortByFotodatum::" + sortByFotodatum.ToString();
-                    alreadyStoredSortByDateaken = true;
+                    alreadyStoredSortByFotodatum = true;
                 }
                 if (i < txtLines.Length && txtLines[i].Contains("sortOnlySpecifiedFiletypes::"))
                 {
@@ -830,7 +830,7 @@ namespace Bildspel
                         if (ib < sortFiletypes.Count - 1)
                             txtLines[i] += ",";
                     }
-                    alreadyStoredSortois = true;
+                    alreadyStoredSortFiletypes = true;
                 }
             }
 
@@ -845,9 +845,9 @@ namespace Bildspel
                 if (!alreadyStoredSourceFolder) li.Add("folderToSortPath::" + folderToSortPath);
                 if (!alreadyStoredDeleteOldFolder) li.Add("deleteSortedFolder::" + deleteSortedFolder.ToString());
                 if (!alreadyStoredCopyInstead) li.Add("copyInsteadOfMove::" + copyInsteadOfMove.ToString());
-                if (!alreadyStoredSortByDateaken) li.Add("sortByFotodatum::" + sortByFotodatum.ToString());
+                if (!alreadyStoredSortByFotodatum) li.Add("sortByFotodatum::" + sortByFotodatum.ToString());
                 if (!alreadyStoredFiletypeSorting) li.Add("sortOnlySpecifiedFiletypes::" + sortOnlySpecifiedFiletypes.ToString());
-                if (!alreadyStoredSortois)
+                if (!alreadyStoredSortFiletypes)
                 {
                     string sortFiletypesLine = "sortFiletypes::";
                     for (int ib = 0; ib < sortFiletypes.Count; ib++)
