@@ -85,15 +85,15 @@ namespace Bildspel
         {
             try
             {
-                double sek = (BitConverter.ToUInt32(prop.Value, 0) * 1.0) / (BitConverter.ToUInt32(prop.Value, 4));
+                double grader = (BitConverter.ToUInt32(prop.Value, 0) * 1.0) / (BitConverter.ToUInt32(prop.Value, 4));
                 double min = (BitConverter.ToUInt32(prop.Value, 8) * 1.0) / (BitConverter.ToUInt32(prop.Value, 12));
                 uint t1 = BitConverter.ToUInt32(prop.Value, 16);
                 uint t2 = BitConverter.ToUInt32(prop.Value, 20);
-                double dec = ((double)t1 / (double)t2);
+                double sek = (double)t1 / t2;
                 // Divides the third pair by 60 and adds the second, then divides that by 60 and
                 // adds the first. With pairs 59/1, 30/1 and 0/1 this gives 59.5.
-                double grad = (((dec / 60) + min) / 60) + sek;
-                return grad.ToString();
+                double decimalGrader = (((sek / 60) + min) / 60) + grader;
+                return decimalGrader.ToString();
             }
             catch (Exception)
             {
@@ -178,17 +178,17 @@ namespace Bildspel
                 // build a numerator and a denominator from the byte halves.
                 if (prop.Id == 2 || prop.Id == 4)
                 {
-                    double sek = (BitConverter.ToUInt32(prop.Value, 0) * 1.0) / (BitConverter.ToUInt32(prop.Value, 4));
+                    double grader = (BitConverter.ToUInt32(prop.Value, 0) * 1.0) / (BitConverter.ToUInt32(prop.Value, 4));
                     double min = (BitConverter.ToUInt32(prop.Value, 8) * 1.0) / (BitConverter.ToUInt32(prop.Value, 12));
 
                     uint t1 = BitConverter.ToUInt32(prop.Value, 16);
                     uint t2 = BitConverter.ToUInt32(prop.Value, 20);
 
-                    double dec = ((double)t1 / (double)t2);
+                    double sek = (double)t1 / t2;
 
-                    double grad = (((dec / 60) + min) / 60) + sek;
+                    double decimalGrader = (((sek / 60) + min) / 60) + grader;
 
-                    return grad.ToString();
+                    return decimalGrader.ToString();
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace Bildspel
                             t2 += prop.Value[i];
                         }
                     }
-                    return ((double)((double)t1 / (double)t2)).ToString();
+                    return ((double)t1 / t2).ToString();
                 }
             }
 
