@@ -219,28 +219,28 @@ namespace Bildspel
             // ta bort punkt i ev filtyper
             lbFiltyper.Text = lbFiltyper.Text.Replace(".", "");
 
-            string[] list = Directory.GetFiles(directory);
-            if (list == null || list.Length == 0) return;
+            string[] files = Directory.GetFiles(directory);
+            if (files == null || files.Length == 0) return;
             // One failing file ends the rest of this folder's files. Any subfolders already sorted
             // stay sorted.
             try
             {
-                for (int i = 0; i < list.Length; i++)
+                for (int i = 0; i < files.Length; i++)
                 {
-                    if (!CheckExtension(list[i])) continue;
+                    if (!CheckExtension(files[i])) continue;
 
                     if (cbUseFotodatum.Checked)
                     {
                         // Reading the photo date is slower than reading the modified date; files
                         // without one fall back to last-write time.
-                        fotodatum = FrmImageInfo.GetFotodatum(list[i]);
+                        fotodatum = FrmImageInfo.GetFotodatum(files[i]);
                         if (fotodatum != null)
                             destination = GetFormateratDatum(fotodatum.Value);
                         else
-                            destination = GetFormateratDatum(System.IO.File.GetLastWriteTime(list[i]));
+                            destination = GetFormateratDatum(System.IO.File.GetLastWriteTime(files[i]));
                     }
                     else
-                        destination = GetFormateratDatum(System.IO.File.GetLastWriteTime(list[i]));
+                        destination = GetFormateratDatum(System.IO.File.GetLastWriteTime(files[i]));
 
                     path = tbDestination.Text + "\\" + destination;
                     if (!Directory.Exists(path))
@@ -249,20 +249,20 @@ namespace Bildspel
                     {
                         // When check is 0, neither branch runs and the file is deliberately left
                         // alone.
-                        int check = CheckFileExists(list[i], path);
+                        int check = CheckFileExists(files[i], path);
                         if (check == -1)
-                            File.Copy(list[i], path + "\\" + Path.GetFileName(list[i]));
+                            File.Copy(files[i], path + "\\" + Path.GetFileName(files[i]));
                         else if (check > 0)
-                            File.Copy(list[i], path + "\\" + Path.GetFileNameWithoutExtension(list[i]) + check + Path.GetExtension(list[i]));
+                            File.Copy(files[i], path + "\\" + Path.GetFileNameWithoutExtension(files[i]) + check + Path.GetExtension(files[i]));
 
                     }
                     else
                     {
-                        int check = CheckFileExists(list[i], path);
+                        int check = CheckFileExists(files[i], path);
                         if (check == -1)
-                            File.Move(list[i], path + "\\" + Path.GetFileName(list[i]));
+                            File.Move(files[i], path + "\\" + Path.GetFileName(files[i]));
                         else if (check > 0)
-                            File.Move(list[i], path + "\\" + Path.GetFileNameWithoutExtension(list[i]) + check + Path.GetExtension(list[i]));
+                            File.Move(files[i], path + "\\" + Path.GetFileNameWithoutExtension(files[i]) + check + Path.GetExtension(files[i]));
                     }
 
                 }
